@@ -4,4 +4,5 @@ set -euo pipefail
 cd "$(dirname "$0")"
 
 dotnet build 001_SelriVio/src/SelriVio.csproj -c Release
+dotnet build stubs/Infragistics/Infragistics.csproj -c Release
 dotnet test tests/SelriVio.Tests/SelriVio.Tests.csproj -c Release
