@@ -6,9 +6,6 @@ namespace RedDotView
     using System.Drawing;
     using System.Windows.Forms;
 
-    using Infragistics.UltraChart.Core.Layers;
-    using Infragistics.UltraChart.Core.Primitives;
-    using Infragistics.UltraChart.Data;
     using Infragistics.UltraChart.Resources.Appearance;
     using Infragistics.UltraChart.Shared.Styles;
     using Infragistics.Win;
@@ -21,20 +18,8 @@ namespace RedDotView
     using Infragistics.Win.UltraWinTabControl;
     using Infragistics.Win.UltraWinToolbars;
     using Infragistics.Win.UltraWinGrid.WordWriter;
-    using Infragistics.UltraChart.Core.Primitives;
-    using Infragistics.UltraChart.Core.Layers;
-    using Infragistics.UltraChart.Data;
-    using Axis = Infragistics.UltraChart.Core.Layers.Axis;
     using Appearance = Infragistics.Win.Appearance;
 
-    using RedDotView.Modules;
-    using RedDotView.Interface.Data;
-    using RedDotView.Interface.Designing;
-    using RedDotView.Interface.Etc;
-    using RedDotView.Interface.Win;
-    using RedDotView.Model.Datamanagement;
-    using RedDotView.Model.DomainObjects;
-    using RedDotView.Model.DomainObjects.Wettkampfdefinition;
     using RedDotView.Model.Printitems;
 
     /// <summary>

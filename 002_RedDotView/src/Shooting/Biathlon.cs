@@ -6,9 +6,7 @@ using System.Drawing.Drawing2D;
 
 using NHibernate;
 
-using RedDotView.Shooting.Exceptions;
 using RedDotView.Shooting.Targets;
-using RedDotView.Shooting.Profiles;
 
 namespace RedDotView.Shooting
 {

@@ -17,7 +17,7 @@ namespace RedDotView.Shooting
 
         string ViewStyle_OldShots { get; set; }
 
-        RedDotView.Target Target { get; set; }
+        Target Target { get; set; }
 
         bool InCompetition { get; set; }
 
