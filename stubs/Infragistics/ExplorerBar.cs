@@ -106,7 +106,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
                                 other.Checked = false;
                 }
                 bar.OnItemCheckStateChanged(this);
-                bar.Invalidate();
+                bar.OnElementsChanged();
             }
         }
 
@@ -117,7 +117,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         private void Invalidate()
         {
-            Group?.ExplorerBar?.Invalidate();
+            Group?.ExplorerBar?.OnElementsChanged();
         }
     }
 
@@ -150,7 +150,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public UltraExplorerBarGroup()
         {
             Items = new UltraExplorerBarItemsCollection(this);
-            Items.Changed += (s, e) => ExplorerBar?.Invalidate();
+            Items.Changed += (s, e) => ExplorerBar?.OnElementsChanged();
         }
 
         public string Key { get; set; }
@@ -169,13 +169,13 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public string Text
         {
             get { return text; }
-            set { text = value; ExplorerBar?.Invalidate(); }
+            set { text = value; ExplorerBar?.OnElementsChanged(); }
         }
 
         public bool Visible
         {
             get { return visible; }
-            set { visible = value; ExplorerBar?.Invalidate(); }
+            set { visible = value; ExplorerBar?.OnElementsChanged(); }
         }
 
         public bool Selected
@@ -243,8 +243,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public UltraExplorerBar()
         {
             Groups = new UltraExplorerBarGroupsCollection(this);
-            Groups.Changed += (s, e) => Invalidate();
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            Groups.Changed += (s, e) => OnElementsChanged();
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
         }
 
@@ -279,7 +279,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
             set
             {
                 selectedGroup = value;
-                Invalidate();
+                OnElementsChanged();
             }
         }
 
@@ -299,6 +299,21 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>
+        /// Lays the items and group headers out again (their UIElement.Rect) and repaints.
+        /// </summary>
+        internal void OnElementsChanged()
+        {
+            Layout_Elements();
+            Invalidate();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            Layout_Elements();
+        }
 
         internal void OnItemCheckStateChanged(UltraExplorerBarItem item)
         {
@@ -339,7 +354,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Layout_Elements();
             Graphics g = e.Graphics;
             UltraExplorerBarGroup selected = SelectedGroup;
 
@@ -380,7 +394,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         private UltraExplorerBarItem ItemAt(Point p)
         {
-            Layout_Elements();
             UltraExplorerBarGroup selected = SelectedGroup;
             if (selected == null)
                 return null;
@@ -392,7 +405,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         private UltraExplorerBarGroup GroupAt(Point p)
         {
-            Layout_Elements();
             foreach (UltraExplorerBarGroup group in Groups)
                 if (group.Visible && group.UIElement.Rect.Contains(p))
                     return group;

@@ -67,7 +67,7 @@ namespace Infragistics.Win.UltraWinListView
         {
             SelectedItems = new UltraListViewSelectedItemsCollection(this, selected);
             Items.Changed += (s, e) => Invalidate();
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
         }
 

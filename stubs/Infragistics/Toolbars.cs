@@ -350,6 +350,7 @@ namespace Infragistics.Win.UltraWinToolbars
         private Panel groupArea;
         private Label captionLabel;
         private readonly Dictionary<RibbonTab, Control> tabPages = new Dictionary<RibbonTab, Control>();
+        private Form openDropDown;
 
         public UltraToolbarsManager() { Tools.Manager = this; }
         public UltraToolbarsManager(IContainer container) : this() { container?.Add(this); }
@@ -417,6 +418,7 @@ namespace Infragistics.Win.UltraWinToolbars
             ContextMenuStrip menu = new ContextMenuStrip();
             foreach (ToolBase tool in Ribbon.ApplicationMenu.ToolAreaLeft.NonInheritedTools)
                 menu.Items.Add(MenuItem(tool));
+            fileMenu.ContextMenuStrip = menu;
             fileMenu.Click += (s, e) => menu.Show(fileMenu, new Point(0, fileMenu.Height));
             tabHeaders.Controls.Add(fileMenu);
 
@@ -574,7 +576,8 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         /// <summary>
-        /// Shows the tool's control under the tool and puts it back where it was when it closes.
+        /// Shows the tool's control in a borderless window under the tool and puts it back where
+        /// it was when that window closes (on leaving it, or when another drop-down opens).
         /// </summary>
         private void DropDown(PopupControlContainerTool tool, Control source)
         {
@@ -588,16 +591,28 @@ namespace Infragistics.Win.UltraWinToolbars
             if (control == null)
                 return;
 
+            openDropDown?.Close();
             Control parent = control.Parent;
             Point location = control.Location;
             bool visible = control.Visible;
-            control.Visible = true;
-            ToolStripDropDown dropDown = new ToolStripDropDown { Padding = Padding.Empty };
-            ToolStripControlHost host = new ToolStripControlHost(control) { Padding = Padding.Empty, Margin = Padding.Empty, AutoSize = false, Size = control.Size };
-            dropDown.Items.Add(host);
-            dropDown.Closed += (s, e) =>
+            Form dropDown = new Form
             {
-                dropDown.Items.Remove(host);
+                FormBorderStyle = FormBorderStyle.None,
+                ShowInTaskbar = false,
+                StartPosition = FormStartPosition.Manual,
+                Location = source.PointToScreen(new Point(0, source.Height)),
+                ClientSize = control.Size,
+                Name = "dropdown_" + tool.Key
+            };
+            control.Location = Point.Empty;
+            control.Visible = true;
+            dropDown.Controls.Add(control);
+            dropDown.Deactivate += (s, e) => dropDown.Close();
+            dropDown.FormClosed += (s, e) =>
+            {
+                if (openDropDown == dropDown)
+                    openDropDown = null;
+                dropDown.Controls.Remove(control);
                 if (parent != null && !parent.IsDisposed)
                 {
                     parent.Controls.Add(control);
@@ -605,7 +620,8 @@ namespace Infragistics.Win.UltraWinToolbars
                     control.Visible = visible;
                 }
             };
-            dropDown.Show(source, new Point(0, source.Height));
+            openDropDown = dropDown;
+            dropDown.Show(DockWithinContainer as Form);
         }
 
         private Control ComboControl(ComboBoxTool tool)

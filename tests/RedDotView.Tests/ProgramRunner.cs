@@ -5,6 +5,9 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
+// One program window at a time: the tests share the program's static session and message loop.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RedDotView.Tests
 {
     /// <summary>
@@ -84,6 +87,47 @@ namespace RedDotView.Tests
             if (found.Length == 0)
                 throw new InvalidOperationException("No control named " + name);
             return (T)found[0];
+        }
+
+        /// <summary>
+        /// Clicks a control as the mouse does (its Click event).
+        /// </summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Pump();
+        }
+
+        /// <summary>
+        /// Clicks the ribbon tool or other control with this name.
+        /// </summary>
+        public static void Click(Control parent, string name)
+        {
+            Click(Find<Control>(parent, name));
+        }
+
+        /// <summary>
+        /// Closes the drop-down that shows this control, as a click elsewhere does.
+        /// </summary>
+        public static void ClickElsewhere(Control popupContent)
+        {
+            (popupContent.Parent as Form)?.Close();
+            Pump();
+        }
+
+        public static void ClickAt(Control control, System.Drawing.Rectangle rect, bool doubleClick)
+        {
+            System.Drawing.Point center = new System.Drawing.Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, center.X, center.Y, 0);
+            Invoke(control, "OnMouseClick", e);
+            if (doubleClick)
+                Invoke(control, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, center.X, center.Y, 0));
+            Pump();
+        }
+
+        private static void Invoke(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
         private static string MessageText(Form box)

@@ -1,0 +1,105 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinExplorerBar;
+
+namespace RedDotView.Tests
+{
+    /// <summary>
+    /// What a user does in the main window, step by step, through its own controls.
+    /// </summary>
+    internal static class Steps
+    {
+        public static UltraExplorerBar Navigation(Start start)
+        {
+            return ProgramRunner.Find<UltraExplorerBar>(start, "ultraExplorerBar_start");
+        }
+
+        public static UltraExplorerBar Results(Start start)
+        {
+            return ProgramRunner.Find<UltraExplorerBar>(start, "ultraExplorerBar_results");
+        }
+
+        public static UltraExplorerBarItem Item(UltraExplorerBar bar, string group, string text)
+        {
+            return bar.Groups[group].Items.Cast<UltraExplorerBarItem>().Single(i => i.Text == text);
+        }
+
+        public static void Click(UltraExplorerBar bar, UltraExplorerBarItem item)
+        {
+            bar.SelectedGroup = item.Group;
+            ProgramRunner.ClickAt(bar, item.UIElement.Rect, false);
+        }
+
+        public static void DoubleClick(UltraExplorerBar bar, UltraExplorerBarItem item)
+        {
+            bar.SelectedGroup = item.Group;
+            ProgramRunner.ClickAt(bar, item.UIElement.Rect, true);
+        }
+
+
+        /// <summary>
+        /// Start › Neu, typed in and saved; the question whether to load it is answered.
+        /// </summary>
+        public static void NewCompetition(Start start, string name, int shots, string competitionclass, DialogResult load)
+        {
+            Control panel = ProgramRunner.Find<Control>(start, "ultraPanel_competition_new");
+            ProgramRunner.Click(start, "competition_new");
+            ProgramRunner.Find<TextBox>(panel, "ultraTextEditor_competition_new_competitionname").Text = name;
+            ProgramRunner.Find<UltraDateTimeEditor>(panel, "ultraDateTimeEditor_competition_new_startdate").DateTime = new DateTime(2026, 5, 1);
+            ProgramRunner.Find<UltraNumericEditor>(panel, "ultraNumericEditor_competition_new_shotcount").Value = shots;
+            ProgramRunner.Find<UltraComboEditor>(panel, "ultraComboEditor_competition_new_competitionclass").Value = competitionclass;
+            ProgramRunner.Answer(load, DialogResult.OK);
+            ProgramRunner.Click(panel, "ultraButton_competition_new_save");
+            ProgramRunner.ClickElsewhere(panel);
+        }
+
+        /// <summary>
+        /// Start › Öffnen and a double click on the competition.
+        /// </summary>
+        public static void OpenCompetition(Start start, string name)
+        {
+            ProgramRunner.Click(start, "competition_open");
+            UltraExplorerBar bar = Navigation(start);
+            ProgramRunner.Answer(DialogResult.OK);
+            DoubleClick(bar, Item(bar, "competitions", name));
+        }
+
+        /// <summary>
+        /// Start › Neuer Schütze, typed in and saved; the offer to take part is answered when a
+        /// competition is open.
+        /// </summary>
+        public static void NewShooter(Start start, string firstname, string lastname, DialogResult takePart)
+        {
+            Control panel = ProgramRunner.Find<Control>(start, "ultraPanel_shooter_new");
+            ProgramRunner.Click(start, "start_shooter-new");
+            ProgramRunner.Find<TextBox>(panel, "ultraTextEditor_shooter_new_firstname").Text = firstname;
+            ProgramRunner.Find<TextBox>(panel, "ultraTextEditor_shooter_new_lastname").Text = lastname;
+            ProgramRunner.Answer(takePart);
+            ProgramRunner.Click(panel, "ultraButton_shooter_new_save");
+            ProgramRunner.ClickElsewhere(panel);
+        }
+
+        /// <summary>
+        /// A new competition with one participant, opened, its participant selected.
+        /// </summary>
+        public static Participant CompetitionWithParticipant(Start start, string name, string competitionclass, string firstname)
+        {
+            NewCompetition(start, name, 10, competitionclass, DialogResult.Yes);
+            NewShooter(start, firstname, "Schütze", DialogResult.Yes);
+            UltraExplorerBar bar = Navigation(start);
+            Click(bar, Item(bar, "participants", firstname + " Schütze"));
+            return Start.session.CreateCriteria(typeof(Participant)).List<Participant>().Last(p => p.Shooter.Firstname == firstname);
+        }
+
+        public static T Reloaded<T>(object id)
+        {
+            using (NHibernate.ISession fresh = Start.factory.OpenSession())
+            {
+                return fresh.Get<T>(id);
+            }
+        }
+    }
+}
