@@ -467,6 +467,7 @@ namespace RedDotView
             targetarea_layout.SetOption("tenthshots", toolStripButton_tenth.Checked);
             targetarea_layout.SetOption("tenthsum", toolStripButton_tenthsum.Checked);
             targetarea_layout.SetOption("zoom", toolStripButton1.Checked);
+            targetarea_layout.ViewStyle_OldShots = RegistryPreferences.ViewStyle_OldShots;
             
             //send disc type
             try

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -92,6 +93,41 @@ namespace RedDotView.Tests
             UltraExplorerBar bar = Navigation(start);
             Click(bar, Item(bar, "participants", firstname + " Schütze"));
             return Start.session.CreateCriteria(typeof(Participant)).List<Participant>().Last(p => p.Shooter.Firstname == firstname);
+        }
+
+        /// <summary>
+        /// A hit as the target reports it (value in tenths of a ring), handed to the window's handler for
+        /// RedDotTarget.NewShotRecieved (no target can connect inside the program under Mono).
+        /// </summary>
+        public static void Hit(Start start, int x, int y, int value)
+        {
+            SelriVio.Shot shot = new SelriVio.Shot { Shot_X = x, Shot_Y = y, Shot_Value = value, Shot_Distance = 10 * (110 - value), Shot_Datetime = DateTime.Now };
+            typeof(Start).GetMethod("rdt_NewShotRecieved", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(start, new object[] { null, shot });
+            ProgramRunner.Pump();
+        }
+
+        public static T Field<T>(Start start, string name)
+        {
+            return (T)typeof(Start).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(start);
+        }
+
+        /// <summary>
+        /// The target picture as the window paints it now.
+        /// </summary>
+        public static byte[] Picture(Start start)
+        {
+            object layout = Field<object>(start, "targetarea_layout");
+            System.Drawing.Image image = (System.Drawing.Image)layout.GetType().GetMethod("GetImage").Invoke(layout, null);
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+            {
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+                return stream.ToArray();
+            }
+        }
+
+        public static void ChooseTab(Start start, string key)
+        {
+            ProgramRunner.Click(start, "tab_" + key);
         }
 
         public static T Reloaded<T>(object id)
