@@ -234,9 +234,10 @@ namespace SelriVio
                 {
                     // Once connected, polling stops after one ENQ. The receive handler turns it
                     // back on after every reply, so the next ENQ waits until the previous answer
-                    // has arrived.
-                    writeENQ();
+                    // has arrived. Polling stops before the ENQ goes out, so a fast reply cannot
+                    // turn it on before it is stopped.
                     timer_enq.Enabled = false;
+                    writeENQ();
                 }
             }
         }
@@ -510,6 +511,9 @@ namespace SelriVio
 
         public void Close()
         {
+            // Polling and the reopen attempts stop first, so the closed port is not opened again.
+            timer_enq.Enabled = false;
+            timer_trytoopen.Enabled = false;
             port.Close();
         }
         private void writeENQ()

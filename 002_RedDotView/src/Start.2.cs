@@ -259,6 +259,10 @@ namespace RedDotView
                rdt.Open();
                break;
             
+            case "start_rdt_manualflashupdate":
+               new ManualFlashupdate().Show(this);
+               break;
+            
             case "competition_open":
             
                ultraExplorerBar_start.Groups["participants"].Visible = false;

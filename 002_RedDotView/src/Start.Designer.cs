@@ -129,6 +129,7 @@ namespace RedDotView
             Infragistics.Win.UltraWinToolbars.RibbonGroup ribbonGroup4 = new Infragistics.Win.UltraWinToolbars.RibbonGroup("start_reddottarget");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool8 = new Infragistics.Win.UltraWinToolbars.ButtonTool("start_rdt_connection");
             Infragistics.Win.UltraWinToolbars.ComboBoxTool comboBoxTool1 = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("start_rdt_comport");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool33 = new Infragistics.Win.UltraWinToolbars.ButtonTool("start_rdt_manualflashupdate");
             Infragistics.Win.UltraWinToolbars.RibbonTab ribbonTab2 = new Infragistics.Win.UltraWinToolbars.RibbonTab("competition");
             Infragistics.Win.UltraWinToolbars.RibbonGroup ribbonGroup5 = new Infragistics.Win.UltraWinToolbars.RibbonGroup("competition_generalsettings");
             Infragistics.Win.UltraWinToolbars.PopupControlContainerTool popupControlContainerTool3 = new Infragistics.Win.UltraWinToolbars.PopupControlContainerTool("competition_generalsettings");
@@ -210,6 +211,7 @@ namespace RedDotView
             Infragistics.Win.UltraWinToolbars.StateButtonTool stateButtonTool12 = new Infragistics.Win.UltraWinToolbars.StateButtonTool("biathlon_stehend", "");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool32 = new Infragistics.Win.UltraWinToolbars.ButtonTool("start_competition_delete");
             Appearance appearance41 = new Appearance();
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool34 = new Infragistics.Win.UltraWinToolbars.ButtonTool("start_rdt_manualflashupdate");
             this.SingleresultBindingSource = new BindingSource(this.components);
             this.Singleresult_SerieBindingSource = new BindingSource(this.components);
             this.ultraTabPageControl_targetdraw = new UltraTabPageControl();
@@ -1388,7 +1390,8 @@ namespace RedDotView
             buttonTool8.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             ribbonGroup4.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             buttonTool8,
-            comboBoxTool1});
+            comboBoxTool1,
+            buttonTool33});
             ribbonTab1.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
             ribbonGroup1,
             ribbonGroup2,
@@ -1546,6 +1549,7 @@ namespace RedDotView
             appearance41.Image = global::RedDotView.Properties.Resources.document_quit_48;
             buttonTool32.SharedPropsInternal.AppearancesLarge.Appearance = appearance41;
             buttonTool32.SharedPropsInternal.Caption = "Wettkampf löschen";
+            buttonTool34.SharedPropsInternal.Caption = "Firmware-Update";
             this.ultraToolbarsManager_main.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             buttonTool13,
             buttonTool14,
@@ -1580,7 +1584,8 @@ namespace RedDotView
             popupControlContainerTool10,
             stateButtonTool11,
             stateButtonTool12,
-            buttonTool32});
+            buttonTool32,
+            buttonTool34});
             this.ultraToolbarsManager_main.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.ultraToolbarsManager_main_ToolClick);
             this.ultraToolbarsManager_main.ToolValueChanged += new Infragistics.Win.UltraWinToolbars.ToolEventHandler(this.ultraToolbarsManager_main_ToolValueChanged);
             // 
