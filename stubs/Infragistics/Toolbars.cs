@@ -202,15 +202,17 @@ namespace Infragistics.Win.UltraWinToolbars
         }
     }
 
-    public class RibbonGroup : ToolbarElement, IKeyedSubObject
+    /// <summary>
+    /// A part of the ribbon with a key, a caption and a visibility.
+    /// </summary>
+    public abstract class RibbonElement : ToolbarElement, IKeyedSubObject
     {
         private string caption;
         private bool visible = true;
 
-        public RibbonGroup(string key) { Key = key; }
+        protected RibbonElement(string key) { Key = key; }
 
         public string Key { get; }
-        public ToolsCollection Tools { get; } = new ToolsCollection();
 
         public string Caption
         {
@@ -223,33 +225,24 @@ namespace Infragistics.Win.UltraWinToolbars
             get { return visible; }
             set { visible = value; OnChanged(); }
         }
+    }
+
+    public class RibbonGroup : RibbonElement
+    {
+        public RibbonGroup(string key) : base(key) { }
+
+        public ToolsCollection Tools { get; } = new ToolsCollection();
     }
 
     public class RibbonGroupCollection : KeyedCollection<RibbonGroup>
     {
     }
 
-    public class RibbonTab : ToolbarElement, IKeyedSubObject
+    public class RibbonTab : RibbonElement
     {
-        private string caption;
-        private bool visible = true;
+        public RibbonTab(string key) : base(key) { }
 
-        public RibbonTab(string key) { Key = key; }
-
-        public string Key { get; }
         public RibbonGroupCollection Groups { get; } = new RibbonGroupCollection();
-
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value; OnChanged(); }
-        }
-
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; OnChanged(); }
-        }
     }
 
     public class RibbonTabCollection : KeyedCollection<RibbonTab>
