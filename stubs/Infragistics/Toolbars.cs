@@ -600,9 +600,12 @@ namespace Infragistics.Win.UltraWinToolbars
             control.Location = Point.Empty;
             control.Visible = true;
             dropDown.Controls.Add(control);
+            ClickOutside clickOutside = new ClickOutside(dropDown, DockWithinContainer);
+            Application.AddMessageFilter(clickOutside);
             dropDown.Deactivate += (s, e) => dropDown.Close();
             dropDown.FormClosed += (s, e) =>
             {
+                Application.RemoveMessageFilter(clickOutside);
                 if (openDropDown == dropDown)
                     openDropDown = null;
                 dropDown.Controls.Remove(control);
@@ -615,6 +618,34 @@ namespace Infragistics.Win.UltraWinToolbars
             };
             openDropDown = dropDown;
             dropDown.Show(DockWithinContainer as Form);
+        }
+
+        /// <summary>
+        /// Closes a drop-down when a mouse button goes down in the window it belongs to, also
+        /// where no window manager reports that the drop-down lost the focus.
+        /// </summary>
+        private sealed class ClickOutside : IMessageFilter
+        {
+            private const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204;
+            private readonly Form dropDown;
+            private readonly Control owner;
+
+            public ClickOutside(Form dropDown, Control owner)
+            {
+                this.dropDown = dropDown;
+                this.owner = owner;
+            }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg == WM_LBUTTONDOWN || m.Msg == WM_RBUTTONDOWN)
+                {
+                    Control target = Control.FromHandle(m.HWnd);
+                    if (target != null && owner != null && target.FindForm() == owner)
+                        dropDown.BeginInvoke(new MethodInvoker(dropDown.Close));
+                }
+                return false;
+            }
         }
 
         private Control ComboControl(ComboBoxTool tool)
