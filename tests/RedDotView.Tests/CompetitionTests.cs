@@ -15,15 +15,10 @@ namespace RedDotView.Tests
     {
         private const string TargetMessage = "Probleme beim Kommunizieren mit dem RedDot-Ziel.";
 
-        private static UltraToolbarsManager Ribbon(Start start)
-        {
-            return (UltraToolbarsManager)typeof(Start).GetField("ultraToolbarsManager_main", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(start);
-        }
-
         [Fact]
         public void New_competition_is_saved_listed_and_loaded_at_once()
         {
-            string name = "Neu " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string name = Steps.Unique("Neu ");
             ProgramRunner.Run(start =>
             {
                 Steps.NewCompetition(start, name, 20, "biathlon", DialogResult.Yes);
@@ -34,7 +29,7 @@ namespace RedDotView.Tests
                 Assert.Equal("biathlon", stored.Competitionclass);
                 Assert.Equal(new DateTime(2026, 5, 1), stored.Startdate);
                 Assert.Equal(new[] { "Soll der Wettkampf direkt geladen werden?", TargetMessage }, ProgramRunner.Messages);
-                Assert.Contains(name, Ribbon(start).Ribbon.Caption);
+                Assert.Contains(name, Steps.Ribbon(start).Ribbon.Caption);
                 Assert.True(Steps.Navigation(start).Groups["participants"].Visible);
                 Assert.Equal(saved.IdCompetitions.ToString(), Steps.Navigation(start).Groups["competitions"].Items.Cast<UltraExplorerBarItem>().Single(i => i.Text == name).Key);
             });
@@ -43,8 +38,8 @@ namespace RedDotView.Tests
         [Fact]
         public void Opening_a_competition_shows_it_and_reports_the_missing_target()
         {
-            string first = "Erster " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            string second = "Zweiter " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string first = Steps.Unique("Erster ");
+            string second = Steps.Unique("Zweiter ");
             ProgramRunner.Run(start =>
             {
                 Steps.NewCompetition(start, first, 10, "defaultcompetition_lg", DialogResult.No);
@@ -53,7 +48,7 @@ namespace RedDotView.Tests
 
                 Steps.OpenCompetition(start, second);
 
-                UltraToolbarsManager ribbon = Ribbon(start);
+                UltraToolbarsManager ribbon = Steps.Ribbon(start);
                 Assert.Equal("RedDotView " + second + "(" + new DateTime(2026, 5, 1).ToShortDateString() + ")", ribbon.Ribbon.Caption);
                 Assert.True(ribbon.Ribbon.Tabs["competition"].Visible);
                 Assert.Equal(new[] { TargetMessage }, ProgramRunner.Messages);
@@ -67,7 +62,7 @@ namespace RedDotView.Tests
         [Fact]
         public void Changed_settings_are_kept_after_reopening()
         {
-            string name = "Einstellung " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string name = Steps.Unique("Einstellung ");
             ProgramRunner.Run(start =>
             {
                 Steps.NewCompetition(start, name, 10, "defaultcompetition_lg", DialogResult.Yes);
@@ -89,11 +84,11 @@ namespace RedDotView.Tests
         [Fact]
         public void Valuation_buttons_act_as_pairs_and_are_saved_at_once()
         {
-            string name = "Wertung " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string name = Steps.Unique("Wertung ");
             ProgramRunner.Run(start =>
             {
                 Steps.NewCompetition(start, name, 10, "defaultcompetition_lg", DialogResult.Yes);
-                UltraToolbarsManager ribbon = Ribbon(start);
+                UltraToolbarsManager ribbon = Steps.Ribbon(start);
                 StateButtonTool rings = (StateButtonTool)ribbon.Tools["competition_settings_rings"];
                 StateButtonTool distances = (StateButtonTool)ribbon.Tools["competition_settings_distances"];
                 StateButtonTool full = (StateButtonTool)ribbon.Tools["competition_settings_fullshots"];
@@ -122,7 +117,7 @@ namespace RedDotView.Tests
         [Fact]
         public void Deleting_needs_an_open_competition_asks_and_removes_it_with_its_participants()
         {
-            string name = "Löschen " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string name = Steps.Unique("Löschen ");
             ProgramRunner.Run(start =>
             {
                 ProgramRunner.Click(start, "start_competition_delete");

@@ -16,11 +16,6 @@ namespace RedDotView.Tests
     /// </summary>
     public class ResultTests
     {
-        private static string Unique(string name)
-        {
-            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
         private static Result Current(Start start)
         {
             return Steps.Field<Result>(start, "result_current");
@@ -35,7 +30,7 @@ namespace RedDotView.Tests
         [Fact]
         public void A_hit_is_stored_listed_and_drawn_and_needs_an_open_result()
         {
-            string name = Unique("Treffer");
+            string name = Steps.Unique("Treffer");
             int resultId = 0;
             ProgramRunner.Run(start =>
             {
@@ -66,7 +61,7 @@ namespace RedDotView.Tests
         {
             ProgramRunner.Run(start =>
             {
-                Steps.CompetitionWithParticipant(start, Unique("Serien"), "defaultcompetition_lg", "Ilse");
+                Steps.CompetitionWithParticipant(start, Steps.Unique("Serien"), "defaultcompetition_lg", "Ilse");
                 ProgramRunner.Click(start, "start_competionstart");
                 Hits(start, 12);
 
@@ -80,7 +75,7 @@ namespace RedDotView.Tests
                 Steps.Click(results, results.Groups["details"].Items["2"]);
                 Assert.NotEqual(all, Steps.Picture(start));
 
-                Steps.NewCompetition(start, Unique("Zweiter"), 10, "defaultcompetition_lg", DialogResult.Yes);
+                Steps.NewCompetition(start, Steps.Unique("Zweiter"), 10, "defaultcompetition_lg", DialogResult.Yes);
                 UltraExplorerBar bar = Steps.Navigation(start);
                 Steps.DoubleClick(bar, Steps.Item(bar, "basicdata", "Ilse Schütze"));
                 ProgramRunner.Click(start, "shooter_results_allresults");
@@ -93,7 +88,7 @@ namespace RedDotView.Tests
         {
             ProgramRunner.Run(start =>
             {
-                Steps.CompetitionWithParticipant(start, Unique("Start"), "defaultcompetition_lg", "Jan");
+                Steps.CompetitionWithParticipant(start, Steps.Unique("Start"), "defaultcompetition_lg", "Jan");
                 Steps.Hit(start, 1, 1, 10);
                 ProgramRunner.Click(start, "start_competionstart");
                 Steps.Hit(start, 2, 2, 20);
@@ -112,7 +107,7 @@ namespace RedDotView.Tests
         {
             ProgramRunner.Run(start =>
             {
-                Steps.CompetitionWithParticipant(start, Unique("Ansicht"), "defaultcompetition_lg", "Lea");
+                Steps.CompetitionWithParticipant(start, Steps.Unique("Ansicht"), "defaultcompetition_lg", "Lea");
                 ProgramRunner.Click(start, "start_competionstart");
                 Hits(start, 3);
                 ToolStrip strip = ProgramRunner.Find<ToolStrip>(start, "toolStrip_targetoptions");
@@ -130,7 +125,7 @@ namespace RedDotView.Tests
         [Fact]
         public void Old_shots_style_is_kept_in_the_registry_and_used_at_the_next_start()
         {
-            string name = Unique("Alte");
+            string name = Steps.Unique("Alte");
             ProgramRunner.Run(start =>
             {
                 UltraListView styles = Steps.Field<UltraListView>(start, "ultraListView_oldshots");
@@ -154,8 +149,8 @@ namespace RedDotView.Tests
         {
             ProgramRunner.Run(start =>
             {
-                Steps.CompetitionWithParticipant(start, Unique("Biathlon"), "biathlon", "Max");
-                UltraToolbarsManager ribbon = Steps.Field<UltraToolbarsManager>(start, "ultraToolbarsManager_main");
+                Steps.CompetitionWithParticipant(start, Steps.Unique("Biathlon"), "biathlon", "Max");
+                UltraToolbarsManager ribbon = Steps.Ribbon(start);
                 StateButtonTool prone = (StateButtonTool)ribbon.Tools["biathlon_liegend"];
                 StateButtonTool standing = (StateButtonTool)ribbon.Tools["biathlon_stehend"];
                 Assert.True(prone.Checked);
@@ -179,7 +174,7 @@ namespace RedDotView.Tests
         {
             ProgramRunner.Run(start =>
             {
-                Steps.CompetitionWithParticipant(start, Unique("Grafik"), "defaultcompetition_lg", "Nina");
+                Steps.CompetitionWithParticipant(start, Steps.Unique("Grafik"), "defaultcompetition_lg", "Nina");
                 ProgramRunner.Click(start, "start_competionstart");
                 Steps.Hit(start, 1, 1, 100);
                 Steps.Hit(start, 1, 1, 90);
@@ -198,7 +193,7 @@ namespace RedDotView.Tests
         {
             ProgramRunner.Run(start =>
             {
-                Steps.CompetitionWithParticipant(start, Unique("Druck"), "defaultcompetition_lg", "Otto");
+                Steps.CompetitionWithParticipant(start, Steps.Unique("Druck"), "defaultcompetition_lg", "Otto");
                 ProgramRunner.Click(start, "start_competionstart");
                 Hits(start, 12);
                 Steps.ChooseTab(start, "print_results");
@@ -208,7 +203,7 @@ namespace RedDotView.Tests
                 Assert.Equal(2, ProgramRunner.Find<ListView>(viewer, "report_table_DataSet_Series").Items.Count);
 
                 Steps.ChooseTab(start, "targetarea");
-                Steps.CompetitionWithParticipant(start, Unique("DruckBiathlon"), "biathlon", "Paul");
+                Steps.CompetitionWithParticipant(start, Steps.Unique("DruckBiathlon"), "biathlon", "Paul");
                 Steps.ChooseTab(start, "print_results");
                 Assert.Equal("RedDotView.Reports.Singleresult_Biathlon.rdlc", viewer.LocalReport.ReportEmbeddedResource);
                 Assert.Equal("Paul Schütze", ProgramRunner.Find<ListView>(viewer, "report_table_DataSet_Singleresult").Items[0].Text);
@@ -220,7 +215,7 @@ namespace RedDotView.Tests
         {
             ProgramRunner.Run(start =>
             {
-                Steps.CompetitionWithParticipant(start, Unique("Liste"), "defaultcompetition_lg", "Rita");
+                Steps.CompetitionWithParticipant(start, Steps.Unique("Liste"), "defaultcompetition_lg", "Rita");
                 ProgramRunner.Click(start, "start_competionstart");
                 Steps.Hit(start, 1, 1, 104);
                 Steps.NewShooter(start, "Sven", "Schütze", DialogResult.Yes);

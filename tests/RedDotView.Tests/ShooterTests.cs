@@ -13,26 +13,16 @@ namespace RedDotView.Tests
     /// </summary>
     public class ShooterTests
     {
-        private static string Unique(string name)
-        {
-            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
-        private static UltraToolbarsManager Ribbon(Start start)
-        {
-            return (UltraToolbarsManager)typeof(Start).GetField("ultraToolbarsManager_main", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(start);
-        }
-
         [Fact]
         public void New_shooter_goes_to_basic_data_and_is_offered_to_the_open_competition()
         {
-            string first = Unique("Anna");
-            string second = Unique("Berta");
+            string first = Steps.Unique("Anna");
+            string second = Steps.Unique("Berta");
             ProgramRunner.Run(start =>
             {
                 Steps.NewShooter(start, first, "Alt", DialogResult.None);
                 Assert.Empty(ProgramRunner.Messages);
-                Steps.NewCompetition(start, Unique("Offen"), 10, "defaultcompetition_lg", DialogResult.Yes);
+                Steps.NewCompetition(start, Steps.Unique("Offen"), 10, "defaultcompetition_lg", DialogResult.Yes);
                 ProgramRunner.Messages.Clear();
 
                 Steps.NewShooter(start, second, "Neu", DialogResult.Yes);
@@ -48,11 +38,11 @@ namespace RedDotView.Tests
         [Fact]
         public void Double_click_in_basic_data_adds_a_participant_with_an_empty_result()
         {
-            string name = Unique("Carl");
+            string name = Steps.Unique("Carl");
             ProgramRunner.Run(start =>
             {
                 Steps.NewShooter(start, name, "Teil", DialogResult.None);
-                Steps.NewCompetition(start, Unique("Teilnahme"), 10, "defaultcompetition_lg", DialogResult.Yes);
+                Steps.NewCompetition(start, Steps.Unique("Teilnahme"), 10, "defaultcompetition_lg", DialogResult.Yes);
                 UltraExplorerBar bar = Steps.Navigation(start);
 
                 Steps.DoubleClick(bar, Steps.Item(bar, "basicdata", name + " Teil"));
@@ -69,11 +59,11 @@ namespace RedDotView.Tests
         {
             ProgramRunner.Run(start =>
             {
-                Participant participant = Steps.CompetitionWithParticipant(start, Unique("Auswahl"), "defaultcompetition_lg", "Dora");
+                Participant participant = Steps.CompetitionWithParticipant(start, Steps.Unique("Auswahl"), "defaultcompetition_lg", "Dora");
 
                 UltraExplorerBar results = Steps.Results(start);
                 Assert.Equal(participant.Results.Single().IdResults.ToString(), results.Groups["results"].Items.Cast<UltraExplorerBarItem>().Single().Key);
-                Assert.Equal("Schütze: Dora Schütze", Ribbon(start).Ribbon.Tabs["shooter"].Caption);
+                Assert.Equal("Schütze: Dora Schütze", Steps.Ribbon(start).Ribbon.Tabs["shooter"].Caption);
                 Assert.True(ProgramRunner.Find<Control>(start, "ultraTabControl_mainarea").Enabled);
             });
         }
@@ -89,8 +79,8 @@ namespace RedDotView.Tests
                 Assert.Equal(new[] { "Kein Schütze ausgewählt. Bitte öffnen Sie einen Wettkampf und wählen dort einen Schützen aus." }, ProgramRunner.Messages);
                 ProgramRunner.ClickElsewhere(panel);
 
-                Steps.CompetitionWithParticipant(start, Unique("Umbenennen"), "defaultcompetition_lg", "Emil");
-                string renamed = Unique("Erich");
+                Steps.CompetitionWithParticipant(start, Steps.Unique("Umbenennen"), "defaultcompetition_lg", "Emil");
+                string renamed = Steps.Unique("Erich");
                 ProgramRunner.Click(start, "shooter_general_settings");
                 ProgramRunner.Find<TextBox>(panel, "ultraTextEditor_shooter_change_firstname").Text = renamed;
                 ProgramRunner.Find<TextBox>(panel, "ultraTextEditor_shooter_change_lastname").Text = "Neu";
@@ -107,7 +97,7 @@ namespace RedDotView.Tests
         {
             ProgramRunner.Run(start =>
             {
-                Participant first = Steps.CompetitionWithParticipant(start, Unique("Entfernen"), "defaultcompetition_lg", "Fritz");
+                Participant first = Steps.CompetitionWithParticipant(start, Steps.Unique("Entfernen"), "defaultcompetition_lg", "Fritz");
                 Steps.NewShooter(start, "Gustav", "Schütze", DialogResult.Yes);
                 UltraExplorerBar bar = Steps.Navigation(start);
                 UltraExplorerBarItem gustav = Steps.Item(bar, "participants", "Gustav Schütze");
@@ -119,7 +109,7 @@ namespace RedDotView.Tests
                 Assert.DoesNotContain(bar.Groups["participants"].Items.Cast<UltraExplorerBarItem>(), i => i.Text == "Gustav Schütze");
                 Assert.NotNull(Steps.Reloaded<Shooter>(gustavShooter));
 
-                Steps.NewCompetition(start, Unique("Andere"), 10, "defaultcompetition_lg", DialogResult.Yes);
+                Steps.NewCompetition(start, Steps.Unique("Andere"), 10, "defaultcompetition_lg", DialogResult.Yes);
                 Steps.Click(bar, Steps.Item(bar, "basicdata", "Fritz Schütze"));
                 ProgramRunner.Answer(DialogResult.Yes);
                 ProgramRunner.Click(start, "start_shooters_delete");

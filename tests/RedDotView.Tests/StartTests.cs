@@ -14,7 +14,7 @@ namespace RedDotView.Tests
         [Fact]
         public void First_start_copies_the_database_and_a_second_start_reads_what_the_first_saved()
         {
-            string name = "Start " + Guid.NewGuid();
+            string name = Steps.Unique("Start ");
             ProgramRunner.Run(start =>
             {
                 Assert.True(File.Exists(Path.Combine(DataFolder, "dbrd.mdb")));

@@ -13,6 +13,19 @@ namespace RedDotView.Tests
     /// </summary>
     internal static class Steps
     {
+        /// <summary>
+        /// A name no other test uses; the tests of one run share the program's database.
+        /// </summary>
+        public static string Unique(string name)
+        {
+            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
+        public static Infragistics.Win.UltraWinToolbars.UltraToolbarsManager Ribbon(Start start)
+        {
+            return Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(start, "ultraToolbarsManager_main");
+        }
+
         public static UltraExplorerBar Navigation(Start start)
         {
             return ProgramRunner.Find<UltraExplorerBar>(start, "ultraExplorerBar_start");

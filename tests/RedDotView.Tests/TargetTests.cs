@@ -83,7 +83,7 @@ namespace RedDotView.Tests
         {
             ProgramRunner.Run(start =>
             {
-                UltraToolbarsManager ribbon = Steps.Field<UltraToolbarsManager>(start, "ultraToolbarsManager_main");
+                UltraToolbarsManager ribbon = Steps.Ribbon(start);
                 Assert.Contains(ribbon.Ribbon.Tabs["start"].Groups["start_reddottarget"].Tools.Cast<ToolBase>(), tool => tool.Key == "start_rdt_manualflashupdate");
 
                 ProgramRunner.Click(start, "start_rdt_manualflashupdate");
