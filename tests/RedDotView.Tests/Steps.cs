@@ -115,7 +115,15 @@ namespace RedDotView.Tests
         public static void Hit(Start start, int x, int y, int value)
         {
             SelriVio.Shot shot = new SelriVio.Shot { Shot_X = x, Shot_Y = y, Shot_Value = value, Shot_Distance = 10 * (110 - value), Shot_Datetime = DateTime.Now };
-            typeof(Start).GetMethod("rdt_NewShotRecieved", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(start, new object[] { null, shot });
+            Raise(start, "rdt_NewShotRecieved", null, shot);
+        }
+
+        /// <summary>
+        /// Hands a target event to the window's handler for it, as RedDotTarget raises it.
+        /// </summary>
+        public static void Raise(Start start, string handler, params object[] args)
+        {
+            typeof(Start).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(start, args);
             ProgramRunner.Pump();
         }
 

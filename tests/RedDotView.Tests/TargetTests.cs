@@ -16,12 +16,6 @@ namespace RedDotView.Tests
     /// </summary>
     public class TargetTests
     {
-        private static void Raise(Start start, string handler, params object[] args)
-        {
-            typeof(Start).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(start, args);
-            ProgramRunner.Pump();
-        }
-
         [Fact]
         public void Chosen_COM_port_is_kept_in_the_registry_and_offered_at_the_next_start()
         {
@@ -64,15 +58,15 @@ namespace RedDotView.Tests
             {
                 UltraTabControl tabs = ProgramRunner.Find<UltraTabControl>(start, "ultraTabControl_mainarea");
                 ProgramRunner.Answer(DialogResult.Yes);
-                Raise(start, "rdt_FlashDownload_Start", Start.RDT, 100, 20, 100, 25);
+                Steps.Raise(start, "rdt_FlashDownload_Start", Start.RDT, 100, 20, 100, 25);
                 Assert.Equal(new[] { "Flashupdate notwendig. Update durchführen?" }, ProgramRunner.Messages);
                 Assert.True(Start.RDT.ResetOK);
                 Assert.Equal("info", tabs.SelectedTab.Key);
 
-                Raise(start, "rdt_FlashDownload_ProgressChanged", Start.RDT, 50f);
+                Steps.Raise(start, "rdt_FlashDownload_ProgressChanged", Start.RDT, 50f);
                 Assert.Equal("Flashupdate 50%", ProgramRunner.Find<TextBox>(start, "textBox_mainareainfo").Text);
 
-                Raise(start, "rdt_FlashDownload_Done", Start.RDT);
+                Steps.Raise(start, "rdt_FlashDownload_Done", Start.RDT);
                 Assert.StartsWith("Update erfolgreich.", ProgramRunner.Messages.Last());
                 Assert.False(tabs.Tabs["info"].Visible);
             });
