@@ -20,12 +20,13 @@ echo "$example_output"
 echo "$example_output" | grep -q "^version: 100.25$"
 [ "$(echo "$example_output" | grep -c "^shot: ")" -eq 2 ]
 
-# the program's tests on net48 under Mono and Xvfb, with a home of their own (data folder, registry)
+# the program's tests on net48 under Mono and Xvfb, with a home of their own (data folder, registry);
+# through with-device.sh, so that /dev/ttyS0 is a pseudo-terminal there and not the machine's console
 dotnet build tests/RedDotView.Tests/RedDotView.Tests.csproj -c Release
 test_home=$(mktemp -d)
 (
     cd tests/RedDotView.Tests/bin/Release/net48
-    HOME="$test_home" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x900x24" \
-        mono xunit.console.exe RedDotView.Tests.dll -noshadow -appdomains denied
+    HOME="$test_home" MONO_IOMAP=all ../../../../../stubs/RedDotDevice/with-device.sh \
+        xvfb-run -a -s "-screen 0 1600x900x24" mono xunit.console.exe RedDotView.Tests.dll -noshadow -appdomains denied
 )
 rm -rf "$test_home"
