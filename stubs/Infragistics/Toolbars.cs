@@ -513,7 +513,10 @@ namespace Infragistics.Win.UltraWinToolbars
             ButtonBase button;
             StateButtonTool state = tool as StateButtonTool;
             if (state != null)
+            {
                 button = new CheckBox { Appearance = System.Windows.Forms.Appearance.Button, AutoCheck = false };
+                button.FlatAppearance.BorderColor = Color.FromArgb(40, 90, 170);
+            }
             else
                 button = new Button();
             button.Name = tool.Key;
@@ -537,7 +540,12 @@ namespace Infragistics.Win.UltraWinToolbars
                 Image image = tool.SharedProps.Image;
                 button.Image = image == null ? null : new Bitmap(image, large ? new Size(32, 32) : new Size(16, 16));
                 if (state != null)
+                {
+                    // a checked state button is drawn pressed: highlighted, with a frame
                     ((CheckBox)button).Checked = state.Checked;
+                    button.FlatAppearance.BorderSize = state.Checked ? 1 : 0;
+                    button.BackColor = state.Checked ? Color.FromArgb(191, 219, 255) : Color.Empty;
+                }
             };
             tool.Changed += update;
             update(null, EventArgs.Empty);
