@@ -33,6 +33,10 @@ namespace SelriVio
                 // result.
                 Console.WriteLine(e.Message);
             }
+            finally
+            {
+                socket.Close();
+            }
         }
 
         public void ReadData()
@@ -78,8 +82,8 @@ namespace SelriVio
                 buffer = buffer.Substring(pos + 1);
 
                 // The first character selects the kind: "c" is a command and "s" is a shot. Other
-                // lines are dropped.
-                string identifier = line.Substring(0, 1);
+                // lines, empty ones too, are dropped.
+                string identifier = line.Length > 0 ? line.Substring(0, 1) : "";
                 switch (identifier)
                 {
                     case "c":

@@ -138,7 +138,7 @@ namespace SelriVio
                 return;
 
             // check portname isset..
-            if (portname == "")
+            if (string.IsNullOrEmpty(portname))
                 return;
             // Initialisieren        
             this.port = new SerialPort(this.portname, 9600, Parity.None, 8, StopBits.One);           
@@ -177,13 +177,16 @@ namespace SelriVio
             catch (IOException)
             {
                 Console.WriteLine("keine Verbindung möglich");
+                this.connectionchanged(this, false);
                 return;
             } 
             catch
             {
                 Console.WriteLine("Keine Verbindung möglich.");
+                this.connectionchanged(this, false);
                 return;
             }
+            this._continue = true;
 
             // starte timer
             this.timer_enq = new System.Timers.Timer(200);
@@ -199,6 +202,12 @@ namespace SelriVio
 
         void timer_trytoopen_Elapsed(object sender, ElapsedEventArgs e)
         {
+            // After Close the port stays closed: the attempts stop.
+            if (!this._continue)
+            {
+                this.timer_trytoopen.Enabled = false;
+                return;
+            }
             try
             {
                 // Closing first resets a port left in a failed state. On success polling resumes
@@ -339,7 +348,7 @@ namespace SelriVio
                 #endregion
 
                 // wenn kein doppelter startbyte...
-                if (cByte == this.b_nak)
+                else if (cByte == this.b_nak)
                 {
                     // Antwort-Indikator löschen
                     bBuffer.RemoveAt(readBytes);
@@ -480,10 +489,16 @@ namespace SelriVio
                             break;
                         case "flash_download_download_done":
                             this.FlashDownload_Done(this);
+                            this.activity = "";
                             break;
                     }
                     // Only the ACK byte itself is removed; any following bytes are processed in
                     // the next loop pass.
+                    bBuffer.RemoveAt(readBytes);
+                }
+                // any other byte is dropped
+                else
+                {
                     bBuffer.RemoveAt(readBytes);
                 }
             }
@@ -534,8 +549,10 @@ namespace SelriVio
         {
             try
             {
-                // Stop timerenq:
+                // Stop timerenq and the reconnect attempts:
+                this._continue = false;
                 this.timer_enq.Enabled = false;
+                this.timer_trytoopen.Enabled = false;
 
                 this.port.Close();
                 this.port.Dispose();
@@ -601,9 +618,9 @@ namespace SelriVio
             mvalues[2] = (byte)ilsb;
 
 
-            this.write(mvalues, "dc1 und disctype new");
-
             this.activity = "set_disctype_new";
+
+            this.write(mvalues, "dc1 und disctype new");
         }
 
         /// <summary>
@@ -756,6 +773,9 @@ namespace SelriVio
                 Console.WriteLine ("continue....");
             }
 
+            // Set before the checksums go out, so their ACK raises FlashDownload_Done.
+            this.activity = "flash_download_download_done";
+
             Console.WriteLine("checksumme xor: " + checksum);
             // 'Checksumme (xor) schicken
             byte[] checksum1box = new byte[1];
@@ -772,9 +792,6 @@ namespace SelriVio
             vaddr2[2] = (byte)bytes.GetValue(1);
             vaddr2[3] = (byte)bytes.GetValue(0);
             this.write(vaddr2, "checksumSUM");
-
-            // The next ACK raises FlashDownload_Done.
-            this.activity = "flash_download_download_done";
         }
 
         /// <summary>
@@ -784,8 +801,8 @@ namespace SelriVio
         /// <returns></returns>
         public static byte[] BitArrayToByteArray(BitArray bits)
         {
-            // Any bits beyond a multiple of 8 are not counted in the result length.
-            byte[] ret = new byte[bits.Length / 8];
+            // Bits beyond a multiple of 8 fill one more byte of the result.
+            byte[] ret = new byte[(bits.Length + 7) / 8];
             bits.CopyTo(ret, 0);
             return ret;
         }
@@ -849,8 +866,8 @@ namespace SelriVio
             Console.WriteLine("----");
         }
         /// <summary>
-        /// Controll-Wert
+        /// Controll-Wert, one per target, so an ACK releases only this target's upload
         /// </summary>
-        private static AutoResetEvent event_waitforACK = new AutoResetEvent(false);
+        private AutoResetEvent event_waitforACK = new AutoResetEvent(false);
     }
 }

@@ -66,7 +66,7 @@ namespace SelriVio
         #region Konstanten
         /// <summary>
         /// Single control bytes of the link protocol. Only ENQ, ACK and DC1 are ever sent, and NAK,
-        /// STX and ACK are recognised on receipt.
+        /// STX and ACK are recognised on receipt; any other byte received is dropped.
         /// </summary>
         private byte b_stx = 0x02;
         private byte b_enq = 0x05;
@@ -143,7 +143,7 @@ namespace SelriVio
             if (intern_comport != intern_comport1 + intern_comport2)
                 return;
 
-            if (portname == "")
+            if (string.IsNullOrEmpty(portname))
                 return;
 
             // 9600 baud, 8N1. With the 500 ms timeouts, a blocked read or write surfaces as
@@ -172,12 +172,13 @@ namespace SelriVio
             {
                 port.Open();
             }
-            catch (System.IO.IOException e)
+            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException)
             {
                 Console.WriteLine("keine Verbindung möglich");
+                connectionchanged(this, false);
                 return;
             }
-
+            _continue = true;
 
             //Ist die Gegenstellte noch nicht verbunden, oder ist die Verbindung verloren gegangen-->versuche verbindung herzustellen...
 
@@ -195,7 +196,12 @@ namespace SelriVio
         private void timer_trytoopen_Elapsed(object sender, ElapsedEventArgs e)
         {
             // Close before Open, so a handle left open after a failure is released before the
-            // reopen. Until the reopen succeeds this retries every second.
+            // reopen. Until the reopen succeeds this retries every second, unless Close was called.
+            if (!_continue)
+            {
+                timer_trytoopen.Enabled = false;
+                return;
+            }
             try
             {
                 port.Close();
@@ -337,8 +343,7 @@ namespace SelriVio
                         }
                     }
                 }
-
-                if (b == b_nak)
+                else if (b == b_nak)
                 {
                     bBuffer.RemoveAt(j);
                     Console.WriteLine("kein Schuss (nak)");
@@ -463,9 +468,14 @@ namespace SelriVio
                             break;
                         case "flash_download_download_done":
                             FlashDownload_Done(this);
+                            activity = "";
                             break;
                     }
 
+                    bBuffer.RemoveAt(j);
+                }
+                else
+                {
                     bBuffer.RemoveAt(j);
                 }
 
@@ -512,6 +522,7 @@ namespace SelriVio
         public void Close()
         {
             // Polling and the reopen attempts stop first, so the closed port is not opened again.
+            _continue = false;
             timer_enq.Enabled = false;
             timer_trytoopen.Enabled = false;
             port.Close();
@@ -553,9 +564,9 @@ namespace SelriVio
             byte[] writebuffer;
             byte[] buf = new byte[] { b_dc1, (byte)byte1, (byte)byte2 };
             writebuffer = buf;
-            write(writebuffer, "dc1 und disctype new");
-            // Set after writing, so the ACK for this DC1 command sends the single disctype byte.
+            // Set before writing, so the ACK for this DC1 command sends the single disctype byte.
             activity = "set_disctype";
+            write(writebuffer, "dc1 und disctype new");
         }
         public void GetVars(int source)
         {
@@ -636,9 +647,9 @@ namespace SelriVio
 
         }
         /// <summary>
-        /// Static, so it is shared by every RedDotTarget instance in the process.
+        /// One per target, so an ACK releases only this target's upload.
         /// </summary>
-        private static AutoResetEvent event_waitforACK = new AutoResetEvent(false);
+        private AutoResetEvent event_waitforACK = new AutoResetEvent(false);
         private void DoFlashDownload_Download()
         {
             // Set first so that the enquiry timer stays silent and each ACK signals this thread.
@@ -737,6 +748,9 @@ namespace SelriVio
 
             }
 
+            // Set before the checksums go out, so their ACK raises FlashDownload_Done.
+            activity = "flash_download_download_done";
+
             Console.WriteLine("checksumme xor: " + chcksmxor);
             byte[] chksmxor = new byte[] { (byte)chcksmxor };
             write(chksmxor, "checksumXOR");
@@ -753,15 +767,11 @@ namespace SelriVio
 
             write(chksmsumbuf, "checksumSUM");
 
-
-            // The next ACK, for the checksums, raises FlashDownload_Done.
-            activity = "flash_download_download_done";
-
         }
         public static byte[] BitArrayToByteArray(System.Collections.BitArray bits)
         {
-            // Any bits beyond a whole number of bytes are not given room in the result array.
-            byte[] ret = new byte[bits.Length / 8];
+            // Bits beyond a whole number of bytes fill one more byte of the result.
+            byte[] ret = new byte[(bits.Length + 7) / 8];
             bits.CopyTo(ret, 0);
             return ret;
         }

@@ -61,7 +61,7 @@ namespace SelriVio
         }
         public virtual int Shot_Distance { get { return shot_distance; } set { shot_distance = value; } }
 
-        public virtual string ToString() 
+        public override string ToString() 
         {
             return (this.shot_value).ToString()+ " " + shot_distance + " " + shot_x + " " + shot_y;
         }
@@ -105,16 +105,18 @@ namespace SelriVio
                 int lage = 0;     //1= abhängig vom quadrant direkt oben, oder rechte kante, 2,3,4 gegenstück
                                   //5= Mitte von Quadrant -->Mitte
 
-                if ((this.shot_x > 0) && (this.shot_y > 0))
+                // A shot on an axis counts to the quadrant that starts there clockwise, so it points
+                // straight up, right, down or left; only the centre itself gives no arrow.
+                if ((this.shot_x >= 0) && (this.shot_y > 0))
                     quadrant = 1;
 
-                if ((this.shot_x > 0) && (this.shot_y < 0))
+                if ((this.shot_x > 0) && (this.shot_y <= 0))
                     quadrant = 2;
 
-                if ((this.shot_x < 0) && (this.shot_y < 0))
+                if ((this.shot_x <= 0) && (this.shot_y < 0))
                     quadrant = 3;
 
-                if ((this.shot_x < 0) && (this.shot_y > 0))
+                if ((this.shot_x < 0) && (this.shot_y >= 0))
                     quadrant = 4;
 
                 double arc = Arc;
@@ -131,7 +133,7 @@ namespace SelriVio
                         lage = 5;
                         if (arc > 22.5)
                             lage = 4;
-                        if (arc > 65.5)
+                        if (arc > 67.5)
                             lage = 3;
                         break;
                     case "3":
@@ -139,14 +141,14 @@ namespace SelriVio
                         if (arc > 22.5)
                             lage = 6;
 
-                        if (arc > 65.5)
+                        if (arc > 67.5)
                             lage = 7;
                         break;
                     case "4":
                         lage = 1;
                         if (arc > 22.5)
                             lage = 8;
-                        if (arc > 65.5)
+                        if (arc > 67.5)
                             lage = 7;
                         break;
                 }

@@ -6,7 +6,8 @@
 //    it takes a firmware download: the address pair and each 32-byte block are ACKed, and the XOR
 //    and sum checksums are ACKed only when they match what it received (NAK otherwise).
 // Shots are given on standard input as lines "shot X Y" (coordinates in 1/100 mm); distance and
-// ring value are computed from them. What it does is printed on standard output.
+// ring value are computed from them. A line "byte N" makes it answer the next ENQ with that single
+// byte instead. What it does is printed on standard output.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -53,6 +54,8 @@ namespace RedDotDevice
                 string[] parts = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (parts.Length == 3 && parts[0] == "shot")
                     shots.Enqueue(Telegram(int.Parse(parts[1], CultureInfo.InvariantCulture), int.Parse(parts[2], CultureInfo.InvariantCulture)));
+                else if (parts.Length == 2 && parts[0] == "byte")
+                    shots.Enqueue(new[] { byte.Parse(parts[1], CultureInfo.InvariantCulture) });
             }
         }
 

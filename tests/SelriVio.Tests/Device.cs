@@ -48,7 +48,20 @@ namespace SelriVio.Tests
 
         public void Shot(int x, int y)
         {
-            process.StandardInput.WriteLine("shot " + x + " " + y);
+            Say("shot " + x + " " + y);
+        }
+
+        /// <summary>
+        /// The next ENQ is answered with this single byte.
+        /// </summary>
+        public void Byte(byte b)
+        {
+            Say("byte " + b);
+        }
+
+        private void Say(string line)
+        {
+            process.StandardInput.WriteLine(line);
             process.StandardInput.Flush();
         }
 

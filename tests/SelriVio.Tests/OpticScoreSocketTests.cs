@@ -20,7 +20,7 @@ namespace SelriVio.Tests
                 using (TcpClient client = listener.AcceptTcpClient())
                 {
                     NetworkStream stream = client.GetStream();
-                    foreach (string chunk in new[] { "c start 1\ns 10 20 104\nx", "yz\nc st", "op\n" })
+                    foreach (string chunk in new[] { "c start 1\n\ns 10 20 104\nx", "yz\nc st", "op\n" })
                     {
                         byte[] bytes = Encoding.ASCII.GetBytes(chunk);
                         stream.Write(bytes, 0, bytes.Length);

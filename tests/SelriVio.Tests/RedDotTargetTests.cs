@@ -69,6 +69,21 @@ namespace SelriVio.Tests
         }
 
         [Fact]
+        public void A_byte_that_is_no_control_byte_is_dropped_and_polling_goes_on()
+        {
+            using (Device device = new Device(100, 25))
+            {
+                RedDotTarget target = Target(Device.Port);
+                target.Open();
+                Connected(target, 25);
+                device.Byte(0x17);
+                device.Shot(120, -160);
+                Assert.True(Wait.Until(() => shots.Count == 1, 20), "no shot after the stray byte");
+                target.Close();
+            }
+        }
+
+        [Fact]
         public void An_older_firmware_is_replaced_through_reset_init_and_download_when_allowed()
         {
             using (Device device = new Device(100, 20))
@@ -87,9 +102,12 @@ namespace SelriVio.Tests
                 };
                 target.FlashDownload_ProgressChanged += (source, percent) => { lock (progress) progress.Add(percent); };
                 target.FlashDownload_Done += source => done = true;
+                target.NewShotRecieved += (source, shot) => shots.Enqueue(shot);
 
                 target.Open();
                 Assert.True(Wait.Until(() => done, 40), "download not done");
+                device.Shot(120, -160);
+                Assert.True(Wait.Until(() => shots.Count == 1, 20), "no polling after the download");
                 target.Close();
 
                 Assert.Equal(new[] { 100, 20, 100, 25 }, started.Single());
@@ -113,6 +131,24 @@ namespace SelriVio.Tests
                 target.WriteScheibenkennung();
                 device.Assert_Said("disc type 3");
                 target.Close();
+            }
+        }
+
+        [Fact]
+        public void A_closed_target_is_not_opened_again_when_a_write_fails()
+        {
+            using (Device device = new Device(100, 25))
+            {
+                RedDotTarget target = Target(Device.Port);
+                target.Open();
+                Connected(target, 25);
+                target.Close();
+                int closedAt = connections.Count;
+
+                target.WriteScheibenkennung();
+                System.Threading.Thread.Sleep(2500);
+
+                Assert.DoesNotContain(true, connections.Skip(closedAt));
             }
         }
 

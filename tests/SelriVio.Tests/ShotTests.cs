@@ -48,7 +48,7 @@ namespace SelriVio.Tests
         [InlineData(-10, 100, 1)]  // top left, near the vertical
         [InlineData(-100, 100, 8)]
         [InlineData(-100, 10, 7)]
-        [InlineData(0, 100, 0)]    // on an axis: no quadrant, no arrow
+        [InlineData(0, 100, 1)]    // on an axis: straight up
         public void Arrow_points_by_quadrant_and_angle(int x, int y, int expected)
         {
             Shot shot = new Shot { Shot_X = x, Shot_Y = y };
