@@ -35,12 +35,12 @@ namespace RedDotView
                 Directory.CreateDirectory(targetdir);
             }
 
-            // Both databases are copied only when dbrd.mdb is missing; an existing
-            // dbrd_default.mdb makes File.Copy throw.
+            // Both databases are copied only when dbrd.mdb is missing; the default one replaces
+            // a copy left from an earlier start.
             if (!File.Exists(targetdir + @"\dbrd.mdb"))
             {
                 File.Copy(Application.StartupPath + @"\Data\dbrd.mdb", targetdir + @"\dbrd.mdb");
-                File.Copy(Application.StartupPath + @"\Data\dbrd_default.mdb", targetdir + @"\dbrd_default.mdb");
+                File.Copy(Application.StartupPath + @"\Data\dbrd_default.mdb", targetdir + @"\dbrd_default.mdb", true);
             }
 
             // Registry-Key for user-specific settings

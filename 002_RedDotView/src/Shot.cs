@@ -300,7 +300,7 @@ namespace RedDotView
                     grp.DrawLine(ar, half, 0, half, size);
                     break;
                 case "6":
-                    grp.DrawLine(ar, size, quat, size, quat);
+                    grp.DrawLine(ar, size, 0, quat, q3);
                     break;
                 case "7":
                     grp.DrawLine(ar, size, half, 0, half);
@@ -365,7 +365,7 @@ namespace RedDotView
                         {
                             quadrant = 4; 
                         }
-                        if (arc > 65.5)
+                        if (arc > 67.5)
                         {
                             quadrant = 3; 
                         }
@@ -376,7 +376,7 @@ namespace RedDotView
                         {
                             quadrant = 6; 
                         }
-                        if (arc > 65.5)
+                        if (arc > 67.5)
                         {
                             quadrant = 7; 
                         }
@@ -387,7 +387,7 @@ namespace RedDotView
                         {
                             quadrant = 8; 
                         }
-                        if (arc > 65.5)
+                        if (arc > 67.5)
                         {
                             quadrant = 7; 
                         }

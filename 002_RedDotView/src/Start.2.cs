@@ -256,7 +256,8 @@ namespace RedDotView
                break;
             
             case "start_rdt_connection":
-               rdt.Open();
+               // Without a serial port at startup there is no target yet; it is made here.
+               if (rdt == null) { connect_rdt(); } else { rdt.Open(); }
                break;
             
             case "start_rdt_manualflashupdate":
@@ -643,11 +644,15 @@ namespace RedDotView
             // content.
             if (result_current == null) { return; }    
             
-            // Only the biathlon class switches the embedded report; no other branch here sets it
-            // back.
+            // The biathlon class has its own report; every other class gets the single result
+            // report back.
             if (result_current.Participant.Competition.Competitionclass == "biathlon")
             {
                   this.reportViewer_singleresults.LocalReport.ReportEmbeddedResource = "RedDotView.Reports.Singleresult_Biathlon.rdlc";
+            }
+            else
+            {
+                  this.reportViewer_singleresults.LocalReport.ReportEmbeddedResource = "RedDotView.Reports.Singleresult.rdlc";
             }
 
             
@@ -707,7 +712,8 @@ namespace RedDotView
       private void ultraListView_oldshots_ItemSelectionChanged(object sender, ItemSelectionChangedEventArgs e)
       {
          // The chosen style is stored in the registry preferences first, and the target layout
-         // then reads it from there.
+         // then reads it from there. A cleared selection keeps the stored style.
+         if (e.SelectedItems.Count == 0) { return; }
          RegistryPreferences.ViewStyle_OldShots = e.SelectedItems[0].Key;
          
           targetarea_layout.ViewStyle_OldShots = RegistryPreferences.ViewStyle_OldShots;

@@ -32,7 +32,7 @@ namespace RedDotView
         private static RedDotTarget rdt;
         /// <summary>
         /// This stays null until connect_rdt runs, which Start_Load only does when at least one
-        /// serial port exists.
+        /// serial port exists, and Verbinden does when none did.
         /// </summary>
         public static RedDotTarget RDT { get { return rdt; } }
         private Competition competition_current;
@@ -234,7 +234,12 @@ namespace RedDotView
         {
             ComboBoxTool combobox_comports = (ComboBoxTool)sender;
             comport = combobox_comports.Value.ToString();
-            rdt.Portname = comport;
+            // Without a serial port at startup there is no target yet; Verbinden makes it with
+            // this port.
+            if (rdt != null)
+            {
+                rdt.Portname = comport;
+            }
             // The port is stored per user under HKCU, so the next start can offer the same port
             // again.
             RegistryKey registryreddot = Registry.CurrentUser.CreateSubKey("SOFTWARE\\RedDotView");

@@ -129,6 +129,13 @@ namespace Infragistics.Win.UltraWinListView
                     return;
                 }
             }
+            // a click beside the items clears the selection
+            if (selected.Count > 0)
+            {
+                selected.Clear();
+                Invalidate();
+                ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));
+            }
         }
     }
 }

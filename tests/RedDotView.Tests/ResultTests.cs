@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinChart;
@@ -102,6 +104,73 @@ namespace RedDotView.Tests
             });
         }
 
+        [Theory]
+        [InlineData("ShootingDefault")]
+        [InlineData("Biathlon")]
+        [InlineData("LP5Shots")]
+        public void A_result_without_competition_shots_shows_practice_after_one_that_ended_its_competition(string layoutClass)
+        {
+            Participant participant = new Participant { Competition = new Competition { Shotcount = 1, Competitionclass = "defaultcompetition_lg" } };
+            Result match = new Result { Participant = participant };
+            match.Shots.Add(new Shot { Shot_Competition = true, Shot_Value = 100 });
+            Result practice = new Result { Participant = participant };
+            practice.Shots.Add(new Shot { Shot_Competition = false, Shot_Value = 90 });
+            Type painting = typeof(Start).Assembly.GetType("RedDotView.Shooting.IGlobalPainting");
+            object layout = Activator.CreateInstance(typeof(Start).Assembly.GetType("RedDotView.Shooting." + layoutClass));
+
+            painting.GetProperty("Results").SetValue(layout, match);
+            Assert.True((bool)painting.GetProperty("CompetitionEnd").GetValue(layout));
+            painting.GetProperty("Results").SetValue(layout, practice);
+
+            Assert.False((bool)painting.GetProperty("InCompetition").GetValue(layout));
+            Assert.False((bool)painting.GetProperty("CompetitionEnd").GetValue(layout));
+        }
+
+        [Fact]
+        public void A_hit_to_the_lower_left_gets_an_arrow()
+        {
+            using (Bitmap arrow = (Bitmap)new Shot { Shot_X = -100, Shot_Y = -100 }.ArrowImage(40))
+                Assert.NotNull(Center(arrow, color => color.A > 0));
+        }
+
+        [Fact]
+        public void The_average_point_sits_on_the_mean_of_the_shots()
+        {
+            Type targetType = typeof(Start).Assembly.GetType("RedDotView.Shooting.Targets.Target");
+            object target = Activator.CreateInstance(targetType);
+            targetType.GetProperty("Zoom").SetValue(target, true);
+            Hashtable shots = new Hashtable { { 0, new Shot { Shot_X = 300, Shot_Y = -100 } }, { 1, new Shot { Shot_X = 500, Shot_Y = 300 } } };
+
+            PointF? last = Center(Layer(target, "ShotGraphics", shots), color => color.A == 255 && color.G > color.R);
+            PointF? average = Center(Layer(target, "ShotAVGGraphics", shots), color => color.A > 0);
+            PointF? first = Center(Layer(target, "ShotGraphics", new Hashtable { { 0, shots[0] } }), color => color.A == 255 && color.G > color.R);
+
+            Assert.InRange(average.Value.X, (first.Value.X + last.Value.X) / 2 - 1, (first.Value.X + last.Value.X) / 2 + 1);
+            Assert.InRange(average.Value.Y, (first.Value.Y + last.Value.Y) / 2 - 1, (first.Value.Y + last.Value.Y) / 2 + 1);
+        }
+
+        private static Bitmap Layer(object target, string method, Hashtable shots)
+        {
+            return (Bitmap)target.GetType().GetMethod(method).Invoke(target, new object[] { 400, 400, shots });
+        }
+
+        /// <summary>
+        /// The centre of the pixels that match, or null when none does.
+        /// </summary>
+        private static PointF? Center(Bitmap image, Func<Color, bool> match)
+        {
+            float x = 0, y = 0, count = 0;
+            for (int i = 0; i < image.Width; i++)
+                for (int j = 0; j < image.Height; j++)
+                    if (match(image.GetPixel(i, j)))
+                    {
+                        x += i;
+                        y += j;
+                        count++;
+                    }
+            return count == 0 ? (PointF?)null : new PointF(x / count, y / count);
+        }
+
         [Fact]
         public void Side_tool_strip_options_change_the_picture()
         {
@@ -131,6 +200,8 @@ namespace RedDotView.Tests
                 UltraListView styles = Steps.Field<UltraListView>(start, "ultraListView_oldshots");
                 ProgramRunner.Click(start, "preferences_view_oldshots");
                 ProgramRunner.ClickAt(styles, styles.Items[2].UIElement.Rect, false);
+                Assert.Equal("hidden", RegistryPreferences.ViewStyle_OldShots);
+                ProgramRunner.ClickAt(styles, new Rectangle(0, 100, 20, 20), false);
                 Assert.Equal("hidden", RegistryPreferences.ViewStyle_OldShots);
                 ProgramRunner.ClickElsewhere(styles.Parent.Parent);
                 Steps.NewCompetition(start, name, 10, "defaultcompetition_lg", DialogResult.No);
@@ -207,6 +278,11 @@ namespace RedDotView.Tests
                 Steps.ChooseTab(start, "print_results");
                 Assert.Equal("RedDotView.Reports.Singleresult_Biathlon.rdlc", viewer.LocalReport.ReportEmbeddedResource);
                 Assert.Equal("Paul Schütze", ProgramRunner.Find<ListView>(viewer, "report_table_DataSet_Singleresult").Items[0].Text);
+
+                Steps.ChooseTab(start, "targetarea");
+                Steps.CompetitionWithParticipant(start, Steps.Unique("DruckDanach"), "defaultcompetition_lg", "Pia");
+                Steps.ChooseTab(start, "print_results");
+                Assert.Equal("RedDotView.Reports.Singleresult.rdlc", viewer.LocalReport.ReportEmbeddedResource);
             });
         }
 

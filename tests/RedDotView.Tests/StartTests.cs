@@ -37,5 +37,16 @@ namespace RedDotView.Tests
                 Assert.Contains(bar.Groups["basicdata"].Items, item => item.Text == saved.Fullname);
             });
         }
+
+        [Fact]
+        public void A_deleted_database_is_copied_again_beside_the_kept_default_one()
+        {
+            ProgramRunner.Run(start => { });
+            File.Delete(Path.Combine(DataFolder, "dbrd.mdb"));
+
+            ProgramRunner.Run(start => Assert.Empty(Start.session.CreateCriteria(typeof(Shooter)).List<Shooter>()));
+
+            Assert.True(File.Exists(Path.Combine(DataFolder, "dbrd.mdb")));
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Drawing;
 using System.Drawing.Imaging;
 using RedDotView.Shooting;
 
@@ -29,7 +30,10 @@ namespace RedDotView.Controls
                 
             // The target is sized to this control before its background image is drawn.
             target.Target(Width, Height);            
-            CreateGraphics().DrawImage(target.Background(), 0, 0);
+            using (Graphics graphics = CreateGraphics())
+            {
+                graphics.DrawImage(target.Background(), 0, 0);
+            }
         }
 
         private void UserControl_target_Load(object sender, EventArgs e)

@@ -127,8 +127,8 @@ namespace RedDotView.Devices
 
 
         private bool _continue = false;
-        System.Timers.Timer timer_enq = null;
-        System.Timers.Timer timer_trytoopen = null;
+        System.Timers.Timer timer_enq = new System.Timers.Timer(200);
+        System.Timers.Timer timer_trytoopen = new System.Timers.Timer(1000);
 
         public event newShotRecieved_EventHandler NewShotRecieved;
         public event connected_EventHandler connectionchanged;
@@ -173,9 +173,10 @@ namespace RedDotView.Devices
 
 
         /// <summary>
-        /// ein AutoResetEvent für die Threds
+        /// ein AutoResetEvent für die Threds, one per target, so an ACK releases only this
+        /// target's upload
         /// </summary>
-        static AutoResetEvent event_waitforACK = new AutoResetEvent(false);
+        AutoResetEvent event_waitforACK = new AutoResetEvent(false);
 
         public string Portname
         {
@@ -185,7 +186,7 @@ namespace RedDotView.Devices
 
         public void Open()
         {
-            if (portname == "") { return; }
+            if (string.IsNullOrEmpty(portname)) { return; }
             // 9600 baud, 8 data bits, no parity, one stop bit. Reads and writes give up after 500
             // ms.
             port = new SerialPort(portname, 9600, Parity.None, 8, StopBits.One);
@@ -208,11 +209,13 @@ namespace RedDotView.Devices
             }
             try
             { port.Open(); }
-            catch (IOException ex)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 Console.WriteLine("keine Verbindung möglich");
+                connectionchanged(this, false);
                 return;
             }
+            _continue = true;
             // Polls the target with ENQ every 200 ms once the port is open.
             timer_enq = new System.Timers.Timer(200);
             timer_enq.Elapsed += timer_enq_Elapsed;
@@ -229,6 +232,8 @@ namespace RedDotView.Devices
 
         private void timer_trytoopen_Elapsed(object sender, ElapsedEventArgs e)
         {
+            // After Close the port stays closed: the attempts stop.
+            if (!_continue) { timer_trytoopen.Enabled = false; return; }
             try
             {
                 port.Close();
@@ -460,6 +465,7 @@ namespace RedDotView.Devices
 
                         case "flash_download_download_done":
                             FlashDownload_Done(this);
+                            activity = "";
                             break;
 
                     }
@@ -503,6 +509,9 @@ namespace RedDotView.Devices
 
         public void Close()
         {
+            // Polling and the reopen attempts stop first, so the closed port is not opened again.
+            _continue = false;
+            timer_enq.Enabled = false; timer_trytoopen.Enabled = false;
             port.Close();
         }
 
@@ -539,9 +548,9 @@ namespace RedDotView.Devices
             int lowbyte = (getvars >> 8);
             int highbyte = (getvars & 0xff);
             byte[] data = { b_dc1, (byte)lowbyte, (byte)highbyte };
-            write(data, "dc1 und disctype new");
-
+            // Set before the write, so the ACK for this command sends the disc type byte.
             activity = "set_disctype";
+            write(data, "dc1 und disctype new");
         }
 
         public void GetVars(int source)
@@ -637,6 +646,9 @@ namespace RedDotView.Devices
                 event_waitforACK.WaitOne();
                 Console.WriteLine("continue....");
             }
+            // Set before the checksums go out, so their ACK raises FlashDownload_Done.
+            activity = "flash_download_download_done";
+
             Console.WriteLine("checksumme xor: " + x);
 
             byte[] checksumxorbytes = { (byte)x };
@@ -647,14 +659,11 @@ namespace RedDotView.Devices
             byte[] sendchecksum = { checksumsumbytes[3], checksumsumbytes[2], checksumsumbytes[1], checksumsumbytes[0] };
             write(sendchecksum, "checksumSUM");
 
-            // The next ACK (after the checksums) raises FlashDownload_Done.
-            activity = "flash_download_download_done";
-
         }
 
         public static byte[] BitArrayToByteArray(BitArray bits)
         {
-            byte[] ret = new byte[bits.Length / 8];
+            byte[] ret = new byte[(bits.Length + 7) / 8];
             bits.CopyTo(ret, 0);
             return ret;
         }

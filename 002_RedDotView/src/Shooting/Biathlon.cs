@@ -482,6 +482,7 @@ namespace RedDotView.Shooting
             // shots. Setting the same result again gives the same state.
             set
             {
+                InCompetition = false;
                 CompetitionEnd = false;
                 shots_sighting.Clear();
                 shots_competition.Clear();
@@ -503,8 +504,8 @@ namespace RedDotView.Shooting
                 {
                   
 
-                    // InCompetition becomes true at the first competition shot and stays true, so
-                    // the display switches from practice to match.
+                    // InCompetition becomes true at the first competition shot and stays true for
+                    // this result, so the display switches from practice to match.
                     if (shot.Shot_Competition)
                     {
                         InCompetition = true;

@@ -121,8 +121,10 @@ namespace RedDotView.Shooting
             get { return results; }
             set 
             {
-                // Both sets are rebuilt on each assignment; keys are running indices starting at
-                // 0.
+                // Both sets and the competition state are rebuilt on each assignment; keys are
+                // running indices starting at 0.
+                InCompetition = false;
+                CompetitionEnd = false;
                 shots_sighting.Clear();
                 shots_competition.Clear();
                 current_serie_id = 0;

@@ -445,6 +445,7 @@ namespace RedDotView.Shooting
             // All series state is reset before the shots are reloaded from the new result.
             set
             {
+                InCompetition = false;
                 CompetitionEnd = false;
                 shots_sighting.Clear();
                 shots_competition.Clear();
@@ -464,7 +465,7 @@ namespace RedDotView.Shooting
                 {
                   
 
-                    // The first competition shot switches InCompetition on for good.
+                    // The first competition shot switches InCompetition on for this result.
                     if (shot.Shot_Competition)
                     {
                         InCompetition = true;

@@ -655,8 +655,8 @@ namespace RedDotView.Shooting
         }
 
         /// <summary>
-        /// Setting Results resets the serie selection and splits the shots into sighting and
-        /// competition lists, both keyed in arrival order.
+        /// Setting Results resets the serie selection and the competition state, and splits the
+        /// shots into sighting and competition lists, both keyed in arrival order.
         /// </summary>
         public Result Results
         {
@@ -667,6 +667,8 @@ namespace RedDotView.Shooting
 
             set
             {
+                this.InCompetition = false;
+                this.CompetitionEnd = false;
                 this.shots_sighting.Clear();
                 this.shots_competition.Clear();
                 this.current_serie_id = 0;

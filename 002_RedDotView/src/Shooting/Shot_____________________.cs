@@ -110,7 +110,7 @@ namespace RedDotView.Shooting
                     break;
                 case "6":
                     //SW
-                    arrow_graphcis.DrawLine(pen, size, space, size, space);
+                    arrow_graphcis.DrawLine(pen, size, 0, space, size_start);
                     break;
                 case "7":
                     //W
@@ -187,7 +187,7 @@ namespace RedDotView.Shooting
                             direction = 4;
                         }
 
-                        if (Arc > 65.5)
+                        if (Arc > 67.5)
                         {
                             direction = 3;
                         }
@@ -203,7 +203,7 @@ namespace RedDotView.Shooting
                             direction = 6;
                         }
 
-                        if (Arc > 65.5)
+                        if (Arc > 67.5)
                         {
                             direction = 7;
                         }
@@ -219,7 +219,7 @@ namespace RedDotView.Shooting
                             direction = 8;
                         }
 
-                        if (Arc > 65.5)
+                        if (Arc > 67.5)
                         {
                             direction = 7;
                         }

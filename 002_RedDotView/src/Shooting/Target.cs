@@ -134,6 +134,7 @@ namespace RedDotView.Shooting
 			Image target = TargetGraphics(target_width,target_height);
 
 			g.DrawImage(target,border_width,border_width);
+			target.Dispose();
 
 			// In kingshot mode, neither the shots nor the results panel are drawn.
 			if(!(kingshot==true))
@@ -141,6 +142,7 @@ namespace RedDotView.Shooting
 				Image shot = ShotGraphics(target_width,target_height);
 
 				g.DrawImage(shot,border_width,border_width);
+				shot.Dispose();
 			}
 
 			if(abweichung==true)
@@ -148,6 +150,7 @@ namespace RedDotView.Shooting
 				Image shot_avg = ShotAVGGraphics(target_width,target_height);
 
 				g.DrawImage(shot_avg,border_width,border_width);
+				shot_avg.Dispose();
 			}
 
 			if(!(kingshot==true))
@@ -155,7 +158,9 @@ namespace RedDotView.Shooting
 				Image results = ShotvaluesGraphics(results_width,results_height);
 				
 				g.DrawImage(results,target_width+2*border_width,2*border_width+logo_height);
+				results.Dispose();
 			}
+			g.Dispose();
 			return (this.target_with_shots);
 		}
 
@@ -163,19 +168,22 @@ namespace RedDotView.Shooting
 		{
 			Graphics g = Graphics.FromImage(target_with_shots);
 			g.SmoothingMode = SmoothingMode.AntiAlias;
-			// Filling with a transparent colour leaves the pixels unchanged under the default
-			// SourceOver compositing, so earlier drawing shows through and each call layers on top
-			// of the previous one.
+			// The transparent fill is copied over the area (SourceCopy), so nothing drawn by an
+			// earlier call shows through.
+			g.CompositingMode = CompositingMode.SourceCopy;
 			g.FillRectangle(new SolidBrush(Color.FromArgb(0,0,0,0)), border_width, border_width, target_width, target_height);
+			g.CompositingMode = CompositingMode.SourceOver;
 			Image target = TargetGraphics(target_width,target_height);
 
 			g.DrawImage(target,border_width,border_width);
+			target.Dispose();
 
 			if(!(kingshot==true))
 			{
 				Image shot = ShotGraphics(target_width,target_height);
 
 				g.DrawImage(shot,border_width,border_width);
+				shot.Dispose();
 			}
 
 			if(abweichung==true)
@@ -183,7 +191,9 @@ namespace RedDotView.Shooting
 				Image shot_avg = ShotAVGGraphics(target_width,target_height);
 
 				g.DrawImage(shot_avg,border_width,border_width);
+				shot_avg.Dispose();
 			}
+			g.Dispose();
 			return (this.target_with_shots);
 		}
 

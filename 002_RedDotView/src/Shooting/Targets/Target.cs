@@ -442,9 +442,8 @@ namespace RedDotView.Shooting.Targets
 			}
 
 			float view_width = t_width;
-			// The average point uses a fixed scale from the outer ring plus margin, not the
-			// shot-driven scale used for the shots.
-			float zoomgrad_avg = (float)Math.Ceiling((decimal)(rings[0] + (rings[0] / 10)) * 2 / (int)(view_width));
+			// The average point uses the scale of the disc and the shots, so it lies among them.
+			float zoomgrad_avg = (float)(Math.Ceiling((decimal)(biggest_distance + 500) * 2) / (int)(view_width));
 
 			Bitmap target = new Bitmap(target_width, target_height);
 			Graphics g_target = Graphics.FromImage(target);
@@ -460,18 +459,16 @@ namespace RedDotView.Shooting.Targets
 
 			int sumx = 0;
 			int sumy = 0;
-			int avgx = 0;
-			int avgy = 0;
+			float avgx = 0;
+			float avgy = 0;
 			for (int i = 0; i < shots.Count; i++)
 			{
 				Shot s = (Shot)shots[i];
 				sumx = sumx + s.Shot_X;
 				sumy = sumy + s.Shot_Y;
 			}
-			// Integer division at each step truncates the average and the pixel offset toward
-			// zero, and the scale is truncated to an int first.
-			avgx = sumx / shots.Count / (int)(zoomgrad_avg);
-			avgy = sumy / shots.Count / (int)(zoomgrad_avg);
+			avgx = (float)sumx / shots.Count / zoomgrad_avg;
+			avgy = (float)sumy / shots.Count / zoomgrad_avg;
 			g_target.FillRectangle(new SolidBrush(Color.IndianRed), center_x + avgx - 4, center_y + (-avgy) - 4, 8, 8);
 
 			return target;
