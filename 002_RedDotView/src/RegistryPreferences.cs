@@ -20,6 +20,7 @@ namespace RedDotView
             {
                 setvalue(value, "");
             }
+            regkey.Close();
 
             // Returns an empty string when the value was missing.
             return result;
@@ -29,6 +30,7 @@ namespace RedDotView
         {
             RegistryKey regkey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\RedDotView");
             regkey.SetValue(key, value);
+            regkey.Close();
         }
 
         public static string ViewStyle_OldShots

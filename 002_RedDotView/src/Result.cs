@@ -312,6 +312,9 @@ namespace RedDotView
 
                 byte[] byteImage = memoryStream.ToArray();
                 single_serie.Image_String = Convert.ToBase64String(byteImage);
+                grp.Dispose();
+                bitm.Dispose();
+                memoryStream.Dispose();
 
                 result.Add(single_serie);
                 count++;

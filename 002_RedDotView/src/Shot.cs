@@ -182,7 +182,7 @@ namespace RedDotView
         /// Gibt die Eigenschaften dieses Schusses auf der Konsol aus. (Debug)
         /// </summary>
         /// <returns>Trefferlage und Wert</returns>
-        public virtual string ToString()
+        public override string ToString()
         {
             return shot_value + " " + shot_distance + " " + shot_x + " " + shot_y;
         }
@@ -273,7 +273,7 @@ namespace RedDotView
             Graphics grp = Graphics.FromImage(result);
 
             grp.SmoothingMode = SmoothingMode.AntiAlias;
-            Pen ar = new Pen(new SolidBrush(Color.Black));
+            Pen ar = new Pen(Color.Black);
             ar.EndCap = LineCap.ArrowAnchor;
             ar.Width = (size / 5);
 
@@ -309,6 +309,8 @@ namespace RedDotView
                     grp.DrawLine(ar, size, size, quat, quat);
                     break;
             }
+            ar.Dispose();
+            grp.Dispose();
             return result;
         }
 
@@ -320,24 +322,24 @@ namespace RedDotView
         {
             get
             {
-                // Shots with x or y exactly 0 match no sign test and keep result 0, which yields
-                // direction 0.
+                // A shot on an axis counts to the quadrant that starts there clockwise, so it
+                // points straight up, right, down or left; only the centre keeps direction 0.
                 int result = 0;
                 int quadrant = 0;
 
-                if (shot_x > 0 && shot_y > 0)
+                if (shot_x >= 0 && shot_y > 0)
                 {
                     result = 1;
                 }
-                if (shot_x > 0 && shot_y < 0)
+                if (shot_x > 0 && shot_y <= 0)
                 {
                     result = 2;
                 }
-                if (shot_x < 0 && shot_y < 0)
+                if (shot_x <= 0 && shot_y < 0)
                 {
                     result = 3;
                 }
-                if (shot_x < 0 && shot_y > 0)
+                if (shot_x < 0 && shot_y >= 0)
                 {
                     result = 4;
                 }

@@ -244,6 +244,7 @@ namespace RedDotView
             // again.
             RegistryKey registryreddot = Registry.CurrentUser.CreateSubKey("SOFTWARE\\RedDotView");
             registryreddot.SetValue("comport", comport);
+            registryreddot.Close();
         }
 
         private void connect_rdt()

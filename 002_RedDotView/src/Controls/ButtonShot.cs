@@ -36,6 +36,7 @@ namespace RedDotView.Controls
             Graphics g = Graphics.FromImage(b);
 
             g.FillRectangle(this.bg_default, this.DisplayRectangle);
+            g.Dispose();
 
             this.Image = b;
         }

@@ -50,7 +50,7 @@ namespace RedDotView.Controls
         {  
             Graphics g = this.CreateGraphics();
 
-            g.FillRectangle(new SolidBrush(Color.White), 0, 0, this.Width, this.Height);;
+            g.FillRectangle(Brushes.White, 0, 0, this.Width, this.Height);;
 
             Bitmap image = Resources.logo;
             // Scales the logo to a quarter of the panel width. At Width 450, a 300-pixel logo
@@ -93,6 +93,8 @@ namespace RedDotView.Controls
             g.FillRectangle(backGroundGradiant,
                 0, buttonShotX + buttonOffset + (this.Height / 12) / 6,
                 this.Width, this.Height / 12);
+            backGroundGradiant.Dispose();
+            g.Dispose();
 
             UserControl_target target = (UserControl_target)this.Controls["target"];
             target.Width = this.Height - this.Height / 10;

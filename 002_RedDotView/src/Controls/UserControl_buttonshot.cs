@@ -20,8 +20,8 @@ namespace RedDotView.Controls
         {            
             // The font size is half the control height in points, integer-divided: Height 17 gives
             // 8. Below 2 pixels the size is 0 and Font throws.
-            e.Graphics.DrawString(ShotValue, new Font("Arial", Height / 2),
-                   new SolidBrush(Color.White), 0, 0);
+            using (Font font = new Font("Arial", Height / 2))
+                e.Graphics.DrawString(ShotValue, font, Brushes.White, 0, 0);
         }
 
         private void UserControl_buttonshot_Load(object sender, EventArgs e)

@@ -322,6 +322,7 @@ namespace RedDotView.Shooting
             Hashtable ht_shots = shots;
             if (ht_shots.Count == 0)
             {
+                graphics.Dispose();
                 return bitmap;
             }
 
@@ -384,6 +385,7 @@ namespace RedDotView.Shooting
 
             }
 
+            graphics.Dispose();
             return bitmap;
             
         }

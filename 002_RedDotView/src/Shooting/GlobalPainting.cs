@@ -191,6 +191,7 @@ namespace RedDotView.Shooting
             grp.DrawImage(Resources.logo, width / 10, height / 10,
                                           width - width / 5,
                                           height - height / 5);
+            grp.Dispose();
 
             return bm;
         }
@@ -219,6 +220,7 @@ namespace RedDotView.Shooting
                                               0, 
                                               width / 3,
                                               height / 3);
+            grp.Dispose();
 
             return bm;
         }

@@ -291,6 +291,7 @@ namespace RedDotView.Shooting
             Hashtable ht_shots = shots;
             if (ht_shots.Count == 0)
             {
+                graphics.Dispose();
                 return bitmap;
             }
 
@@ -352,6 +353,7 @@ namespace RedDotView.Shooting
 
             }
 
+            graphics.Dispose();
             return bitmap;
             
         }

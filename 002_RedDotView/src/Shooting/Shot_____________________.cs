@@ -78,7 +78,7 @@ namespace RedDotView.Shooting
 
             arrow_graphcis.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
-            System.Drawing.Pen pen = new System.Drawing.Pen(new System.Drawing.SolidBrush(System.Drawing.Color.Black));
+            System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black);
             pen.EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
             pen.Width = 5;
 
@@ -121,6 +121,8 @@ namespace RedDotView.Shooting
                     arrow_graphcis.DrawLine(pen, size, size, space, space);
                     break;
             }
+            pen.Dispose();
+            arrow_graphcis.Dispose();
             return arrow_bitmap;
         }
 
@@ -135,24 +137,24 @@ namespace RedDotView.Shooting
                 int Quadrant = 0;
                 int direction = 0;
 
-                // A hit on either axis (X or Y zero) gets no quadrant, so direction stays 0 and no
-                // arrow is drawn.
-                if (this.X > 0 && this.Y > 0)
+                // A hit on an axis counts to the quadrant that starts there clockwise, so it points
+                // N, O, S or W; only the centre gets no quadrant, direction 0 and no arrow.
+                if (this.X >= 0 && this.Y > 0)
                 {
                     Quadrant = 1;
                 }
 
-                if (this.X > 0 && this.Y < 0)
+                if (this.X > 0 && this.Y <= 0)
                 {
                     Quadrant = 2;
                 }
 
-                if (this.X < 0 && this.Y < 0)
+                if (this.X <= 0 && this.Y < 0)
                 {
                     Quadrant = 3;
                 }
 
-                if (this.X < 0 && this.Y > 0)
+                if (this.X < 0 && this.Y >= 0)
                 {
                     Quadrant = 4;
                 }
