@@ -247,6 +247,7 @@ namespace RedDotView.Shooting
                 // of key -1 yields an empty table, so the first slot shows 0s.
                 Image img= Shotdata(nTargetwidth, (int)(nTargetwidth/5), getShotByShotID(getCurrentSerie(), i), this.Shotvalue_Liegend, getShotByShotID(getCurrentSerie(), i - 1));
                 graphics.DrawImage(img, i * (int)nTargetwidth + border_width, (int)(size.Height / 2) - (int)(nTargetwidth / 2));
+                img.Dispose();
 
                 
 
@@ -254,12 +255,15 @@ namespace RedDotView.Shooting
                 // then the hit circle. Reordering them changes which layer covers which.
                 Image img_target = target.ColorizeHit(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i));
                 graphics.DrawImage(img_target, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                img_target.Dispose();
 
                 Image img0 = target.Disc(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i));
                 graphics.DrawImage(img0, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                img0.Dispose();
 
                 Image img1 = target.ShotGraphics(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i));
                 graphics.DrawImage(img1, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                img1.Dispose();
 
                 // Count here is the number of entries in the one-slot table, not Shot.Count. 0
                 // means no shot in this slot yet.
@@ -267,6 +271,7 @@ namespace RedDotView.Shooting
                 {
                   Image img_shot = target.HitCircle(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i), this.CurrentShotvalue_Hit);
                   graphics.DrawImage(img_shot, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                  img_shot.Dispose();
                 }
                 else
                 {
@@ -275,6 +280,7 @@ namespace RedDotView.Shooting
                     Shot shot = (Shot)shots[0];
                     Image img_shot = target.HitCircle(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i), shot.Shotvalue_Hit);
                     graphics.DrawImage(img_shot, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                    img_shot.Dispose();
                 }
                 
 
