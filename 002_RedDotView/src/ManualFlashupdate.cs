@@ -28,6 +28,7 @@ namespace RedDotView {
         private void openFileDialog_motfile_FileOk(object sender, System.ComponentModel.CancelEventArgs e) {
 
             System.Windows.Forms.OpenFileDialog ofd = (System.Windows.Forms.OpenFileDialog) sender;
+            if (Start.RDT == null) { MessageBox.Show("Probleme beim Kommunizieren mit dem RedDot-Ziel."); return; }
             Start.RDT.FlashDownload_Done +=new SelriVio.flashdownload_done_Eventhandler(this.RDT_FlashDownload_Done);
             Start.RDT.FlashDownload_ProgressChanged +=new SelriVio.flashdownload_progresschanged_Eventhandler(this.RDT_FlashDownload_ProgressChanged);
             Start.RDT.FlashDownload_Start +=new SelriVio.flashdownload_start_Eventhandler(this.RDT_FlashDownload_Start);
@@ -67,6 +68,8 @@ namespace RedDotView {
         }
 
         private void button_autoresetupdate_Click(object sender, System.EventArgs e) {
+            // Without a serial port at startup there is no target to update.
+            if (Start.RDT == null) { MessageBox.Show("Probleme beim Kommunizieren mit dem RedDot-Ziel."); return; }
             Start.RDT.FlashDownload_Done += new SelriVio.flashdownload_done_Eventhandler(this.RDT_FlashDownload_Done);
             Start.RDT.FlashDownload_ProgressChanged += new SelriVio.flashdownload_progresschanged_Eventhandler(this.RDT_FlashDownload_ProgressChanged);
             Start.RDT.FlashDownload_Start += new SelriVio.flashdownload_start_Eventhandler(this.RDT_FlashDownload_Start);
