@@ -428,7 +428,7 @@ namespace SelriVio
 
                             // Reset type 1 goes out high byte first, followed by a fixed 32-bit
                             // code that is also sent high byte first.
-                            ushort va = (ushort)(1);
+                            ushort va = 1;
                             byte[] resa = BitConverter.GetBytes(va);
                             byte[] reset_type = new byte[] { (byte)resa.GetValue(1), (byte)resa.GetValue(0) };
                             write(reset_type, "type");

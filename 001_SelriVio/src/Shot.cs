@@ -32,8 +32,7 @@ namespace SelriVio
         public virtual DateTime Shot_DatetimeWithMS 
         { 
             get {
-                DateTime tmp = shot_datetime.AddMilliseconds(shot_datetime_ms);
-                return tmp;
+                return shot_datetime.AddMilliseconds(shot_datetime_ms);
             } 
         }
 
@@ -92,8 +91,7 @@ namespace SelriVio
                 // Angle in degrees in the range 0–90, measured from the vertical axis, using
                 // absolute values so the quadrant is handled separately.
                 double tmp_arc = Math.Atan2(Math.Abs(this.shot_x), Math.Abs(this.shot_y));
-                double tmp_arcgrad = tmp_arc * (180 / Math.PI);
-                return tmp_arcgrad;
+                return tmp_arc * (180 / Math.PI);
             }
         }
 

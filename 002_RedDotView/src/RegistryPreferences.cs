@@ -37,8 +37,7 @@ namespace RedDotView
         {
             get 
             {
-                string result = RegistryPreferences.getvalue("ViewStyle_OldShots");
-                return result;
+                return RegistryPreferences.getvalue("ViewStyle_OldShots");
             }
             set 
             {

@@ -48,8 +48,7 @@ namespace RedDotView
         {
             get
             {
-                int result = shot_value;
-                return result;
+                return shot_value;
             }
             set { shot_value = value; }
         }
@@ -145,8 +144,7 @@ namespace RedDotView
             get 
             {
                 // Shot_Datetime and the separately stored milliseconds are combined here.
-                DateTime result = shot_datetime.AddMilliseconds(shot_datetime_ms);
-                return result;
+                return shot_datetime.AddMilliseconds(shot_datetime_ms);
             }
         }
 
@@ -195,8 +193,7 @@ namespace RedDotView
             get
             {
                 // Whole ring of the shot, e.g. 97 gives 9, used to pick a colour.
-                int color = (int)Math.Floor((decimal)shot_value/10);
-                return color;
+                return (int)Math.Floor((decimal)shot_value/10);
             }
         }
 
@@ -242,8 +239,7 @@ namespace RedDotView
         {
             get
             {
-                decimal result = (decimal)shot_distance / 10;
-                return result;
+                return (decimal)shot_distance / 10;
             }
         }
 
@@ -257,8 +253,7 @@ namespace RedDotView
                 // Absolute values fold every shot into the first quadrant, so the angle is 0 to 90
                 // degrees measured from the Y axis.
                 double rad = Math.Atan2(Math.Abs(shot_x), Math.Abs(shot_y));
-                double result = rad * 180 / Math.PI;
-                return result;
+                return rad * 180 / Math.PI;
             }
         }
 

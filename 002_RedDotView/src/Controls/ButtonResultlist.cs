@@ -20,7 +20,7 @@ namespace RedDotView.Controls
         {
             // The gradient runs from x = Width + 5 back to 0, so the opaque colour lies just past
             // the right edge and fades to alpha 50 at the left.
-            bgbrush = new LinearGradientBrush(new PointF((float)(Width + 5), 0), new PointF(0, 0), Color.FromArgb(255, 100, 100, 100), Color.FromArgb(50, 100, 100, 100));
+            bgbrush = new LinearGradientBrush(new PointF(Width + 5, 0), new PointF(0, 0), Color.FromArgb(255, 100, 100, 100), Color.FromArgb(50, 100, 100, 100));
 
             this.FlatAppearance.MouseOverBackColor = Color.White;
 
@@ -38,14 +38,14 @@ namespace RedDotView.Controls
             base.OnSizeChanged(e);
             // Rebuilt on every resize because the gradient end points are fixed to the width at
             // the time the brush is created.
-            bgbrush = new LinearGradientBrush(new PointF((float)(Width + 5),0), new PointF(0,0), Color.FromArgb(255,100,100,100),Color.FromArgb(50,100,100,100));
+            bgbrush = new LinearGradientBrush(new PointF(Width + 5, 0), new PointF(0,0), Color.FromArgb(255,100,100,100),Color.FromArgb(50,100,100,100));
             Invalidate();
         }
 
         protected override void OnMouseHover(EventArgs e)
         {
             base.OnMouseHover(e);
-            bgbrush = new LinearGradientBrush(new PointF((float)(Width + 5), 0), new PointF(0, 0), Color.FromArgb(255, 255, 210, 0), Color.FromArgb(50, 255, 210, 0));
+            bgbrush = new LinearGradientBrush(new PointF(Width + 5, 0), new PointF(0, 0), Color.FromArgb(255, 255, 210, 0), Color.FromArgb(50, 255, 210, 0));
             Console.WriteLine("hover");
             Invalidate();
         }
@@ -54,7 +54,7 @@ namespace RedDotView.Controls
         {
             base.OnMouseEnter(e);
             // Enter and hover both switch to the yellow gradient, and Leave restores the grey one.
-            bgbrush = new LinearGradientBrush(new PointF((float)(Width + 5), 0), new PointF(0, 0), Color.FromArgb(255, 255, 210, 0), Color.FromArgb(50, 255, 210, 0));
+            bgbrush = new LinearGradientBrush(new PointF(Width + 5, 0), new PointF(0, 0), Color.FromArgb(255, 255, 210, 0), Color.FromArgb(50, 255, 210, 0));
             Console.WriteLine("hover");
             Invalidate();
         }
@@ -62,7 +62,7 @@ namespace RedDotView.Controls
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
-            bgbrush = new LinearGradientBrush(new PointF((float)(Width + 5), 0), new PointF(0, 0), Color.FromArgb(255, 100, 100, 100), Color.FromArgb(50, 100, 100, 100));
+            bgbrush = new LinearGradientBrush(new PointF(Width + 5, 0), new PointF(0, 0), Color.FromArgb(255, 100, 100, 100), Color.FromArgb(50, 100, 100, 100));
             Console.WriteLine("leave");
             Invalidate();
         }

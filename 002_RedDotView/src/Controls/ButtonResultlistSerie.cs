@@ -20,7 +20,7 @@ namespace RedDotView.Controls
         {
             // Any later resize replaces this light grey with the grey fade used by OnSizeChanged
             // and OnMouseLeave.
-            bgbrush = new LinearGradientBrush(new PointF((float)(Width + 5), 0), new PointF(0, 0), Color.FromArgb(255, 230, 230, 230), Color.FromArgb(255, 200, 200, 200));
+            bgbrush = new LinearGradientBrush(new PointF(Width + 5, 0), new PointF(0, 0), Color.FromArgb(255, 230, 230, 230), Color.FromArgb(255, 200, 200, 200));
             FlatStyle = FlatStyle.Flat;
             FlatAppearance.MouseOverBackColor = Color.White;
 
@@ -30,7 +30,7 @@ namespace RedDotView.Controls
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            bgbrush = new LinearGradientBrush(new PointF((float)(Width + 5), 0), new PointF(0, 0), Color.FromArgb(255,100,100,100), Color.FromArgb(50,100,100,100));
+            bgbrush = new LinearGradientBrush(new PointF(Width + 5, 0), new PointF(0, 0), Color.FromArgb(255,100,100,100), Color.FromArgb(50,100,100,100));
             Invalidate();
         }
         
@@ -38,7 +38,7 @@ namespace RedDotView.Controls
         {
             base.OnMouseEnter(e);
             // Unlike in ButtonResultlist, this hover gradient is fully opaque at both ends.
-            bgbrush = new LinearGradientBrush(new PointF((float)(Width + 5), 0), new PointF(0, 0), Color.FromArgb(255,255,210,0),Color.FromArgb(255,255,230,0));
+            bgbrush = new LinearGradientBrush(new PointF(Width + 5, 0), new PointF(0, 0), Color.FromArgb(255,255,210,0),Color.FromArgb(255,255,230,0));
             Console.WriteLine("hover");
             Invalidate();
         }
@@ -46,7 +46,7 @@ namespace RedDotView.Controls
          protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
-            bgbrush = new LinearGradientBrush(new PointF((float)(Width + 5), 0), new PointF(0, 0), Color.FromArgb(255,100,100,100), Color.FromArgb(50,100,100,100));
+            bgbrush = new LinearGradientBrush(new PointF(Width + 5, 0), new PointF(0, 0), Color.FromArgb(255,100,100,100), Color.FromArgb(50,100,100,100));
             Console.WriteLine("leave");
             Invalidate();
         }

@@ -542,7 +542,7 @@ namespace RedDotView.Devices
         {
             // Sends DC1 followed by the word 0x0001 high byte first. The value byte follows on the
             // next ACK.
-            ushort getvars = (ushort)dc1_disctype_old;
+            ushort getvars = dc1_disctype_old;
             byte[] getvarsBytes = BitConverter.GetBytes(getvars);
             BitArray bits = new BitArray(getvarsBytes);
             int lowbyte = (getvars >> 8);
@@ -555,7 +555,7 @@ namespace RedDotView.Devices
 
         public void GetVars(int source)
         {
-            ushort getvars = (ushort)dc1_getvars;
+            ushort getvars = dc1_getvars;
             byte[] getvarsBytes = BitConverter.GetBytes(getvars);
             BitArray bits = new BitArray(getvarsBytes);
             int lowbyte = (getvars >> 8);
@@ -569,7 +569,7 @@ namespace RedDotView.Devices
 
         public void DoReset()
         {
-            ushort resetchar = (ushort)dc1_reset;
+            ushort resetchar = dc1_reset;
             Byte[] btArr = BitConverter.GetBytes(resetchar);
             // DC1 followed by the command word high byte first, here 0x0F, 0xB6.
             Byte[] ARR = { b_dc1, btArr[1], btArr[0] }; // high_byte, low_byte
@@ -579,7 +579,7 @@ namespace RedDotView.Devices
 
         public void DoFlashDownload_Init()
         {
-            ushort resetchar = (ushort)dc1_init;
+            ushort resetchar = dc1_init;
             Byte[] btArr = BitConverter.GetBytes(resetchar);
             Byte[] ARR = { b_dc1, btArr[1], btArr[0] }; // high_byte, low_byte
             activity = "flash_download_init";
@@ -639,7 +639,7 @@ namespace RedDotView.Devices
                     blockindex++;
                     // Percentage of bytes handled so far, (j+1)/Count*100. For example, byte 50 of
                     // 200 gives 25.
-                    FlashDownload_ProgressChanged(this, ((100f / ((float)flashfile.Data.Count / ((float)j + 1)))));
+                    FlashDownload_ProgressChanged(this, ((100f / (flashfile.Data.Count / ((float)j + 1)))));
                 }
                 write(block, "flash_download: " + i + " " + block.Length + " " + temps);
                 Console.WriteLine("wait for send-ack....");

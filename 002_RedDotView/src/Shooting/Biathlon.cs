@@ -217,10 +217,10 @@ namespace RedDotView.Shooting
 
                 // The light grey copy is offset by 2 px right and down, which gives the orange
                 // text on top a shadow.
-                graphics.DrawString("PROBE", new Font("Arial", (int)(nTargetwidth /3)), new SolidBrush(Color.LightGray),
-                  (float)(size.Width / 2 + 2), (float)(size.Height / 2 - nTargetwidth + 2), stringFormat);
-                graphics.DrawString("PROBE", new Font("Arial", (int)(nTargetwidth / 3)), new SolidBrush(Color.DarkOrange),
-                  (float)((size.Width ) / 2), (float)((size.Height) / 2 - nTargetwidth ), stringFormat); 
+                graphics.DrawString("PROBE", new Font("Arial", nTargetwidth / 3), new SolidBrush(Color.LightGray),
+                  size.Width / 2 + 2, size.Height / 2 - nTargetwidth + 2, stringFormat);
+                graphics.DrawString("PROBE", new Font("Arial", nTargetwidth / 3), new SolidBrush(Color.DarkOrange),
+                  size.Width / 2, size.Height / 2 - nTargetwidth, stringFormat); 
             }
             
 
@@ -236,7 +236,7 @@ namespace RedDotView.Shooting
 
             // The strip sits in the value row, one slot width / 5 high, ending at the vertical
             // centre where the targets start.
-            graphics.FillRectangle(brush_target,  0, (int)(size.Height /2) - nTargetwidth / 2, size.Width, nTargetwidth/5);
+            graphics.FillRectangle(brush_target,  0, size.Height / 2 - nTargetwidth / 2, size.Width, nTargetwidth/5);
 
 
 
@@ -245,8 +245,8 @@ namespace RedDotView.Shooting
 
                 // Slot i - 1 is passed as the previous shot for the time gap. For i = 0 the lookup
                 // of key -1 yields an empty table, so the first slot shows 0s.
-                Image img= Shotdata(nTargetwidth, (int)(nTargetwidth/5), getShotByShotID(getCurrentSerie(), i), this.Shotvalue_Liegend, getShotByShotID(getCurrentSerie(), i - 1));
-                graphics.DrawImage(img, i * (int)nTargetwidth + border_width, (int)(size.Height / 2) - (int)(nTargetwidth / 2));
+                Image img= Shotdata(nTargetwidth, nTargetwidth / 5, getShotByShotID(getCurrentSerie(), i), this.Shotvalue_Liegend, getShotByShotID(getCurrentSerie(), i - 1));
+                graphics.DrawImage(img, i * nTargetwidth + border_width, size.Height / 2 - nTargetwidth / 2);
                 img.Dispose();
 
                 
@@ -254,15 +254,15 @@ namespace RedDotView.Shooting
                 // Layers stack in call order: hit colouring, then the disc, then the shot marks,
                 // then the hit circle. Reordering them changes which layer covers which.
                 Image img_target = target.ColorizeHit(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i));
-                graphics.DrawImage(img_target, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                graphics.DrawImage(img_target, i * nTargetwidth + border_width, size.Height / 2);
                 img_target.Dispose();
 
                 Image img0 = target.Disc(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i));
-                graphics.DrawImage(img0, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                graphics.DrawImage(img0, i * nTargetwidth + border_width, size.Height / 2);
                 img0.Dispose();
 
                 Image img1 = target.ShotGraphics(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i));
-                graphics.DrawImage(img1, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                graphics.DrawImage(img1, i * nTargetwidth + border_width, size.Height / 2);
                 img1.Dispose();
 
                 // Count here is the number of entries in the one-slot table, not Shot.Count. 0
@@ -270,7 +270,7 @@ namespace RedDotView.Shooting
                 if (getShotByShotID(getCurrentSerie(), i).Count == 0)
                 {
                   Image img_shot = target.HitCircle(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i), this.CurrentShotvalue_Hit);
-                  graphics.DrawImage(img_shot, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                  graphics.DrawImage(img_shot, i * nTargetwidth + border_width, size.Height / 2);
                   img_shot.Dispose();
                 }
                 else
@@ -279,7 +279,7 @@ namespace RedDotView.Shooting
                     // getShotByShotID always stores its single shot under key 0.
                     Shot shot = (Shot)shots[0];
                     Image img_shot = target.HitCircle(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i), shot.Shotvalue_Hit);
-                    graphics.DrawImage(img_shot, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                    graphics.DrawImage(img_shot, i * nTargetwidth + border_width, size.Height / 2);
                     img_shot.Dispose();
                 }
                 
@@ -302,8 +302,8 @@ namespace RedDotView.Shooting
                 stringFormat1.Alignment = StringAlignment.Center;
                 stringFormat1.LineAlignment = StringAlignment.Center;
 
-                graphics.DrawString("WETTKAMPF-\nENDE", new Font("Arial", (float)(size.Height / 15), FontStyle.Bold), new SolidBrush(Color.FromArgb(150, 255, 100, 100)),
-                 new PointF((int)(size.Width / 3), size_logo.Height * 2f), stringFormat1);
+                graphics.DrawString("WETTKAMPF-\nENDE", new Font("Arial", size.Height / 15, FontStyle.Bold), new SolidBrush(Color.FromArgb(150, 255, 100, 100)),
+                 new PointF(size.Width / 3, size_logo.Height * 2f), stringFormat1);
             }
 
 
@@ -320,7 +320,7 @@ namespace RedDotView.Shooting
         {
 
 
-            Bitmap bitmap = new Bitmap((int)target_width, (int)target_height);
+            Bitmap bitmap = new Bitmap(target_width, target_height);
             Graphics graphics = Graphics.FromImage(bitmap);
             graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
@@ -375,18 +375,18 @@ namespace RedDotView.Shooting
 
                 // Drawn first in grey, 2 px down and right, as a shadow for the white value.
                 graphics.DrawString(shot.Value_Display.ToString(), fontvalue, new System.Drawing.SolidBrush(Color.Gray),
-                   (float)(target_width / 2 + 2), (float)(target_height / 2 + 2), stringformat_v);
+                   target_width / 2 + 2, target_height / 2 + 2, stringformat_v);
 
 
                 graphics.DrawString(shot.Value_Display.ToString(), fontvalue, new System.Drawing.SolidBrush(Color.White),
-                   (float)(target_width / 2), (float)(target_height / 2), stringformat_v);
+                   target_width / 2, target_height / 2, stringformat_v);
 
                 diff = shot.Shot_Datetime.Subtract(oldshot.Shot_Datetime);
 
                 // Rounded to two decimals. A gap of 3.4567 s shows as 3.46s; a later previous shot
                 // gives a negative value.
                 graphics.DrawString(Math.Round(diff.TotalSeconds, 2).ToString() + "s", fontdate, new System.Drawing.SolidBrush(System.Drawing.Color.Black),
-                   (float)(target_width / 2), (float)(target_height / 2), stringformat_d);
+                   target_width / 2, target_height / 2, stringformat_d);
 
 
             }
@@ -434,7 +434,7 @@ namespace RedDotView.Shooting
             // the count: 12 shots give floor(11 / 5) * 5 = 10, so indices 10 and 11.
             if (current_serie_id == 0)
             {
-                int shotcount = (int)System.Math.Floor((double)(shots.Count - 1) / (double)shotsperserie) * shotsperserie;
+                int shotcount = (int)System.Math.Floor((shots.Count - 1) / (double)shotsperserie) * shotsperserie;
 
                 int i = 0;
                 

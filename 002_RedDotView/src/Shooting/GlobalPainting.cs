@@ -97,9 +97,9 @@ namespace RedDotView.Shooting
         {
             border_width = 5;
             size_logo.Height = size.Height / 6 - 2 * border_width;
-            size_results_summary.Height = (float)(size.Height / 6);
-            size_target.Width = (float)size.Width;
-            size_target.Height = (float)size.Height;
+            size_results_summary.Height = size.Height / 6;
+            size_target.Width = size.Width;
+            size_target.Height = size.Height;
 
             // Shot list area takes what remains after the logo and the summary, each about a sixth
             // of the height.

@@ -210,10 +210,10 @@ namespace RedDotView.Shooting
                 stringFormat.LineAlignment = StringAlignment.Near;
 
                 // The grey copy is 2 px right and down, a shadow under the orange text.
-                graphics.DrawString("PROBE", new Font("Arial", (int)(nTargetwidth /3)), new SolidBrush(Color.LightGray),
-                  (float)(size.Width / 2 + 2), (float)(size.Height / 2 - nTargetwidth + 2), stringFormat);
-                graphics.DrawString("PROBE", new Font("Arial", (int)(nTargetwidth / 3)), new SolidBrush(Color.DarkOrange),
-                  (float)((size.Width ) / 2), (float)((size.Height) / 2 - nTargetwidth ), stringFormat); 
+                graphics.DrawString("PROBE", new Font("Arial", nTargetwidth / 3), new SolidBrush(Color.LightGray),
+                  size.Width / 2 + 2, size.Height / 2 - nTargetwidth + 2, stringFormat);
+                graphics.DrawString("PROBE", new Font("Arial", nTargetwidth / 3), new SolidBrush(Color.DarkOrange),
+                  size.Width / 2, size.Height / 2 - nTargetwidth, stringFormat); 
             }
             
 
@@ -227,7 +227,7 @@ namespace RedDotView.Shooting
                 Color.FromArgb(50,255, 210, 0));
 
             // The value-row highlight sits one slot width / 5 high, directly above the targets.
-            graphics.FillRectangle(brush_target,  0, (int)(size.Height /2) - nTargetwidth / 2, size.Width, nTargetwidth/5);
+            graphics.FillRectangle(brush_target,  0, size.Height / 2 - nTargetwidth / 2, size.Width, nTargetwidth/5);
 
 
 
@@ -235,18 +235,18 @@ namespace RedDotView.Shooting
             {
 
                 // Slot i - 1 gives the previous shot. For slot 0 it is empty and the gap shows 0s.
-                Image img= Shotdata(nTargetwidth, (int)(nTargetwidth/5), getShotByShotID(getCurrentSerie(), i), this.Shotvalue_Liegend, getShotByShotID(getCurrentSerie(), i - 1));
-                graphics.DrawImage(img, i * (int)nTargetwidth + border_width, (int)(size.Height / 2) - (int)(nTargetwidth / 2));
+                Image img= Shotdata(nTargetwidth, nTargetwidth / 5, getShotByShotID(getCurrentSerie(), i), this.Shotvalue_Liegend, getShotByShotID(getCurrentSerie(), i - 1));
+                graphics.DrawImage(img, i * nTargetwidth + border_width, size.Height / 2 - nTargetwidth / 2);
 
                 
 
                 // The disc goes first and the shot marks over it. Reversing the order hides the
                 // marks.
                 Image img0 = target.Disc(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i));
-                graphics.DrawImage(img0, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                graphics.DrawImage(img0, i * nTargetwidth + border_width, size.Height / 2);
 
                 Image img1 = target.ShotGraphics(nTargetwidth, nTargetwidth, getShotByShotID(getCurrentSerie(), i));
-                graphics.DrawImage(img1, i * (int)nTargetwidth + border_width, (int)(size.Height / 2));
+                graphics.DrawImage(img1, i * nTargetwidth + border_width, size.Height / 2);
 
                         
                     
@@ -266,8 +266,8 @@ namespace RedDotView.Shooting
                 stringFormat1.Alignment = StringAlignment.Center;
                 stringFormat1.LineAlignment = StringAlignment.Center;
 
-                graphics.DrawString("WETTKAMPF-\nENDE", new Font("Arial", (float)(size.Height / 15), FontStyle.Bold), new SolidBrush(Color.FromArgb(150, 255, 100, 100)),
-                 new PointF((int)(size.Width / 3), size_logo.Height * 2f), stringFormat1);
+                graphics.DrawString("WETTKAMPF-\nENDE", new Font("Arial", size.Height / 15, FontStyle.Bold), new SolidBrush(Color.FromArgb(150, 255, 100, 100)),
+                 new PointF(size.Width / 3, size_logo.Height * 2f), stringFormat1);
             }
 
 
@@ -283,7 +283,7 @@ namespace RedDotView.Shooting
         {
 
 
-            Bitmap bitmap = new Bitmap((int)target_width, (int)target_height);
+            Bitmap bitmap = new Bitmap(target_width, target_height);
             Graphics graphics = Graphics.FromImage(bitmap);
             graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
@@ -338,17 +338,17 @@ namespace RedDotView.Shooting
 
                 // The grey copy is offset 2 px as a shadow under the white value.
                 graphics.DrawString(shot.Value_Display.ToString(), fontvalue, new System.Drawing.SolidBrush(Color.Gray),
-                   (float)(target_width / 2 + 2), (float)(target_height / 2 + 2), stringformat_v);
+                   target_width / 2 + 2, target_height / 2 + 2, stringformat_v);
 
 
                 graphics.DrawString(shot.Value_Display.ToString(), fontvalue, new System.Drawing.SolidBrush(Color.White),
-                   (float)(target_width / 2), (float)(target_height / 2), stringformat_v);
+                   target_width / 2, target_height / 2, stringformat_v);
 
                 diff = shot.Shot_Datetime.Subtract(oldshot.Shot_Datetime);
 
                 // Seconds are rounded to two decimals, for example 3.4567 becomes 3.46s.
                 graphics.DrawString(Math.Round(diff.TotalSeconds, 2).ToString() + "s", fontdate, new System.Drawing.SolidBrush(System.Drawing.Color.Black),
-                   (float)(target_width / 2), (float)(target_height / 2), stringformat_d);
+                   target_width / 2, target_height / 2, stringformat_d);
 
 
             }
@@ -394,7 +394,7 @@ namespace RedDotView.Shooting
             // 6.
             if (current_serie_id == 0)
             {
-                int shotcount = (int)System.Math.Floor((double)(shots.Count - 1) / (double)shotsperserie) * shotsperserie;
+                int shotcount = (int)System.Math.Floor((shots.Count - 1) / (double)shotsperserie) * shotsperserie;
 
                 int i = 0;
                 

@@ -73,7 +73,7 @@ namespace RedDotView.Shooting
 
             graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
-            double ratio = (double)size.Height / (double)size.Width;
+            double ratio = size.Height / (double)size.Width;
             Console.WriteLine(ratio.ToString());
             graphics.FillRectangle(new SolidBrush(Color.White),
                                      0,
@@ -110,7 +110,7 @@ namespace RedDotView.Shooting
 
             graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
-            double ratio = (double)size.Height / (double)size.Width;
+            double ratio = size.Height / (double)size.Width;
             Console.WriteLine(ratio.ToString());
             LinearGradientBrush backgroundBrush = new LinearGradientBrush(new Point(0, 0),
                                                                                                new Point(0, size.Height),
@@ -209,7 +209,7 @@ namespace RedDotView.Shooting
             // past the left edge of the bitmap.
             if (size_target.Height > (size.Width - logo.Width))
             {
-                size_target.Height = (float)(size.Width - logo.Width);
+                size_target.Height = size.Width - logo.Width;
             }
 
             Image targetImage = target.Disc((int)(size_target.Height), (int)size_target.Height, getCurrentSerie());
@@ -265,7 +265,7 @@ namespace RedDotView.Shooting
                 };
 
                 graphics.DrawString("WETTKAMPF-\nENDE",
-                                       new Font("Arial", (float)(size.Height / 15), FontStyle.Bold),
+                                       new Font("Arial", size.Height / 15, FontStyle.Bold),
                                        new SolidBrush(Color.FromArgb(150, 255, 100, 100)),
                                        new PointF(size.Width / 3,
                                         size_logo.Height * 2),
@@ -557,7 +557,7 @@ namespace RedDotView.Shooting
                 // With no series chosen, it takes the series that holds the newest shot. Example:
                 // 23 shots, 10 per series gives floor(22/10) * 10 = 20, so shots 20 to 22 are
                 // used.
-                int index = ((int)(Math.Floor((double)(shots.Count - 1) / (double)shotsperserie))) * shotsperserie;
+                int index = ((int)(Math.Floor((shots.Count - 1) / (double)shotsperserie))) * shotsperserie;
                 int i = 0;
                 for (int id = index; id < shots.Count; id++)
                 {
@@ -614,7 +614,7 @@ namespace RedDotView.Shooting
 
 
             // Example: 23 shots with 10 per series gives 3 series, the last one partial.
-            int series = (int)(Math.Ceiling((double)(shots.Count) / (double)shotsperserie));
+            int series = (int)(Math.Ceiling(shots.Count / (double)shotsperserie));
 
             if (current_serie_id > 0) { series = current_serie_id; }
 
@@ -678,7 +678,7 @@ namespace RedDotView.Shooting
                 this.results.ShotsPerSerie = 10;
                 this.results.SeriesOutputInfo = "Totals";
 
-                this.shotcount = (int)results.Participant.Competition.Shotcount;
+                this.shotcount = results.Participant.Competition.Shotcount;
 
                 //Zählvariable für Schüsse im Wettkampf
                 int i = 0;

@@ -21,8 +21,7 @@ namespace RedDotView.Shooting
             get
             {
                 // Example: Value 104 gives 10.
-                int colorInt = (int)System.Math.Floor((decimal)this.Value / (decimal)10);
-                return colorInt;
+                return (int)System.Math.Floor(this.Value / 10m);
             }
         }
 
@@ -52,10 +51,7 @@ namespace RedDotView.Shooting
             {
 
                 // Example: Distance 356 displays as 35.6.
-                decimal Distance_decimal = (decimal)this.Distance / (decimal)10;
-                
-                
-                return Distance_decimal;
+                return this.Distance / 10m;
             }
         }
 
@@ -66,8 +62,7 @@ namespace RedDotView.Shooting
                 // Atan2 of |X| over |Y| gives the angle from the vertical axis, from 0 to 90
                 // degrees, the same in every quadrant.
                 double Arc_Tangens = Math.Atan2(Math.Abs(this.X), Math.Abs(this.Y));
-                double Arc = Arc_Tangens * (180 / Math.PI);
-                return Arc; 
+                return Arc_Tangens * (180 / Math.PI); 
             }
         }
 

@@ -92,7 +92,7 @@ namespace RedDotView.Shooting
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
-            double ratio = (double)size.Height / (double)size.Width;
+            double ratio = size.Height / (double)size.Width;
             Console.WriteLine(ratio.ToString());
             LinearGradientBrush backgroundBrush = new LinearGradientBrush(new Point(0, 0),
                                                                                                new Point(0, size.Height),
@@ -135,8 +135,8 @@ namespace RedDotView.Shooting
             graphics.DrawString("Bitte öffnen Sie einen Wettkampf.",
                                 new Font("Arial", 20),
                                 new SolidBrush(Color.Gray),
-                                (float)(size.Width / 2),
-                                (float)(size.Height / 2),
+                                size.Width / 2,
+                                size.Height / 2,
                                 stringFormat
                               );
 

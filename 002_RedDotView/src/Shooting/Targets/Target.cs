@@ -122,13 +122,13 @@ namespace RedDotView.Shooting.Targets
 			// The shorter side sets the square view; the disc is centred along the longer side.
 			if (target_height > target_width)
 			{
-				t_width = (float)target_width;
+				t_width = target_width;
 				center_x = t_width / 2;
 				center_y = target_height / 2;
 			}
 			else
 			{
-				t_width = (float)target_height;
+				t_width = target_height;
 				center_x = target_width / 2;
 				center_y = t_width / 2;
 			}
@@ -172,21 +172,21 @@ namespace RedDotView.Shooting.Targets
 
 			// A white margin a tenth of the outer ring wide is drawn first so the disc has a
 			// border beyond ring 0.
-			float r1 = (float)(rings[0] + (rings[0] / 10)) / zoomgrad;
+			float r1 = (rings[0] + (rings[0] / 10)) / zoomgrad;
 			float x = center_x - r1;
 			float y = center_y - r1;
 
 			g_target.FillEllipse(wbrush, x, y, r1 * 2, r1 * 2);
 
 
-			r1 = (float)rings[0] / zoomgrad;
+			r1 = rings[0] / zoomgrad;
 			x = center_x - r1;
 			y = center_y - r1;
 			g_target.FillEllipse(wbrush, x,y, r1 * 2, r1 * 2);
 
 			// The black aiming area is painted over the white before the rings so the ring lines
 			// can switch colour on it.
-			r1 = (float)blackuntil / zoomgrad;
+			r1 = blackuntil / zoomgrad;
 			x = center_x - r1;
 			y = center_y - r1;
 			g_target.FillEllipse(bbrush, x, y, r1 * 2, r1 * 2);
@@ -198,7 +198,7 @@ namespace RedDotView.Shooting.Targets
 				return target;
 			}
 
-			float f_s = (float)fontsize_target / zoomgrad;
+			float f_s = fontsize_target / zoomgrad;
 
 			Font s_font = new Font("Arial", f_s);
 			StringFormat s_l = new StringFormat();
@@ -214,7 +214,7 @@ namespace RedDotView.Shooting.Targets
 
 			for (int i = 0; i < rings.Length; i++)
 			{
-				r1 = (float)rings[i] / zoomgrad;
+				r1 = rings[i] / zoomgrad;
 				x = center_x - r1;
 				y = center_y - r1;
 
@@ -258,13 +258,13 @@ namespace RedDotView.Shooting.Targets
 
 			if (target_height > target_width)
 			{
-				t_width = (float)target_width;
+				t_width = target_width;
 				center_x = t_width / 2;
 				center_y = target_height / 2;
 			}
 			else
 			{
-				t_width = (float)target_height;
+				t_width = target_height;
 				center_x = target_width / 2;
 				center_y = t_width / 2;
 			}
@@ -326,13 +326,13 @@ namespace RedDotView.Shooting.Targets
 
 			if (target_height > target_width)
 			{
-				t_width = (float)target_width;
+				t_width = target_width;
 				center_x = t_width / 2;
 				center_y = target_height / 2;
 			}
 			else
 			{
-				t_width = (float)target_height;
+				t_width = target_height;
 				center_x = target_width / 2;
 				center_y = t_width / 2;
 			}
@@ -360,8 +360,8 @@ namespace RedDotView.Shooting.Targets
 				// Shot_X, Shot_Y are the centre of the shot; half a marker width is subtracted
 				// because FillEllipse takes the top-left corner. Y is negated because screen y
 				// grows downward.
-				float x = center_x + ((float)s.Shot_X / zoomgrad) - ((float)(s_width / 2)) / (zoomgrad);
-				float y = center_y + ((float)(-s.Shot_Y) / zoomgrad) - ((float)(s_width / 2)) / (zoomgrad);
+				float x = center_x + (s.Shot_X / zoomgrad) - s_width / 2 / (zoomgrad);
+				float y = center_y + (-s.Shot_Y / zoomgrad) - s_width / 2 / (zoomgrad);
 				
 				SolidBrush color = new SolidBrush(Color.DarkGreen);
 				if (s.Value_Color == 8)
@@ -408,12 +408,12 @@ namespace RedDotView.Shooting.Targets
 							break; 
 					}
 					color = new SolidBrush(Color.FromArgb(viewstyle, 125,125,125));
-					g_target.FillEllipse(color, x, y, (float)s_width / zoomgrad, (float)s_width / zoomgrad);
+					g_target.FillEllipse(color, x, y, s_width / zoomgrad, s_width / zoomgrad);
 				}
 				else
 				{
-      				g_target.FillEllipse(color, x, y, (float)s_width / zoomgrad, (float)s_width / zoomgrad);
-      				g_target.DrawEllipse(new Pen(Color.White), x, y, (float)s_width / zoomgrad, (float)s_width / zoomgrad);
+      				g_target.FillEllipse(color, x, y, s_width / zoomgrad, s_width / zoomgrad);
+      				g_target.DrawEllipse(new Pen(Color.White), x, y, s_width / zoomgrad, s_width / zoomgrad);
 				}
 			}
 
@@ -430,13 +430,13 @@ namespace RedDotView.Shooting.Targets
 
 			if (target_height > target_width)
 			{
-				t_width = (float)target_width;
+				t_width = target_width;
 				center_x = t_width / 2;
 				center_y = target_height / 2;
 			}
 			else
 			{
-				t_width = (float)target_height;
+				t_width = target_height;
 				center_x = target_width / 2;
 				center_y = t_width / 2;
 			}
