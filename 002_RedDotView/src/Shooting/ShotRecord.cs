@@ -6,7 +6,7 @@ namespace RedDotView.Shooting
     /// Shot record with the hit position, value and distance stored as integers in tenths, plus
     /// display helpers.
     /// </summary>
-    class Shot_____________________
+    class ShotRecord
     {
         public int X;
         public int Y;
