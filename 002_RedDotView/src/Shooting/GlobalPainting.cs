@@ -66,7 +66,7 @@ namespace RedDotView.Shooting
                     tenthsum = (bool)value;
                     break;
                 case "abweichung":
-                    w = (bool)value;
+                    deviation = (bool)value;
                     break;
                 case "zoom":
                     zoom = (bool)value;
@@ -163,7 +163,7 @@ namespace RedDotView.Shooting
         protected bool kingshot;
         protected bool tenthshots;
         protected bool tenthsum;
-        protected bool w;
+        protected bool deviation;
         protected bool zoom;
         protected bool hiderings;
 

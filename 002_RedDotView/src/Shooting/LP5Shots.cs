@@ -418,7 +418,7 @@ namespace RedDotView.Shooting
                 // index.
                 int start = (current_serie_id-1) * shotsperserie;
                 int end = start + shotsperserie;
-                int zz = 0;
+                int key = 0;
                 for (int nn = start; nn < end; nn++)
                 {
 
@@ -428,8 +428,8 @@ namespace RedDotView.Shooting
                   if (shot.Shot_Competition == InCompetition)
                   {
                       shot.Count = nn + 1;
-                      ht.Add(zz, shot);
-                      zz++;
+                      ht.Add(key, shot);
+                      key++;
                   }
                 }
 

@@ -230,7 +230,7 @@ namespace RedDotView.Shooting
             }
 
             //Schwerpunkt anzeigen.
-            if (w)
+            if (deviation)
             {
                 Image AVGImage = target.ShotAVGGraphics((int)(size_target.Height), (int)size_target.Height, getCurrentSerie());
                 graphics.DrawImage(AVGImage, target_x, target_y);
@@ -622,7 +622,7 @@ namespace RedDotView.Shooting
             {
                 int start = (serie_id) * shotsperserie;
 
-                double ServieRingSum = 0;
+                double SerieRingSum = 0;
                 for (int shot_id = 0; shot_id < shotsperserie; shot_id++)
                 {
 
@@ -644,10 +644,10 @@ namespace RedDotView.Shooting
                         shot.Tenthshots = false;
                     }
 
-                    ServieRingSum += shot.Value_Display;
+                    SerieRingSum += shot.Value_Display;
                 }
-                result.Add(serie_id, ServieRingSum);
-                ServieRingSum = 0;
+                result.Add(serie_id, SerieRingSum);
+                SerieRingSum = 0;
 
             }
 

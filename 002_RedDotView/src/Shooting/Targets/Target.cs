@@ -300,7 +300,7 @@ namespace RedDotView.Shooting.Targets
 
 
 			SolidBrush hitbrush = new SolidBrush(Color.FromArgb(100, 200, 100, 100));
-			System.Drawing.Pen shitpen = new System.Drawing.Pen(new SolidBrush(Color.Red),2);
+			System.Drawing.Pen hitpen = new System.Drawing.Pen(new SolidBrush(Color.Red),2);
 			
 			// shotvalue_hit / 10 is integer division, so only whole ring values count. Example:
 			// shotvalue_hit 95 gives 9, (10.9-9)*250-225 = 250 units.
@@ -309,7 +309,7 @@ namespace RedDotView.Shooting.Targets
 			float y = center_y - r1;
 
 			g_target.FillEllipse(hitbrush, x, y, r1 * 2, r1 * 2);
-			g_target.DrawEllipse(shitpen,x, y, r1 * 2, r1 * 2);
+			g_target.DrawEllipse(hitpen,x, y, r1 * 2, r1 * 2);
 
 			return target;
 		}
