@@ -420,8 +420,6 @@ namespace SelriVio
                             // 0x00 0x02.
                             int imsb = ivalue >> 8;
                             int ilsb = ivalue & 255; // evtl anpassen...
-                            byte msb = (byte)imsb;
-                            byte lsb = (byte)ilsb;
 
                             byte[] mvalues = new byte[2];
                             mvalues[0] = (byte)imsb;
@@ -599,17 +597,9 @@ namespace SelriVio
         {
             UInt16 ivalue = this.dc1_disctype_new;
 
-            byte[] bytes = BitConverter.GetBytes(ivalue);
-            BitArray mba = new BitArray(bytes);
-
             // LSB und HSB trennen...
             int imsb = ivalue >> 8;
             int ilsb = ivalue & 255; // evtl anpassen...
-
-            // msb 0000 0000
-            byte msb = (byte)imsb;
-            // lsb 0000 0000
-            byte lsb = (byte)ilsb;
 
             // Sende (DC1)
             byte[] mvalues = new byte[3];
@@ -631,17 +621,9 @@ namespace SelriVio
         {
             UInt16 ivalue = this.dc1_getvars;
 
-            byte[] bytes = BitConverter.GetBytes(ivalue);
-            BitArray mba = new BitArray(bytes);
-
             // LSB und HSB trennen...
             int imsb = ivalue >> 8;
             int ilsb = ivalue & 255; // evtl anpassen...
-
-            // msb 0000 0000
-            byte msb = (byte)imsb;
-            // lsb 0000 0000
-            byte lsb = (byte)ilsb;
 
             // Sende (DC1)
             byte[] mvalues = new byte[3];

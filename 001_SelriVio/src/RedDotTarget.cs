@@ -390,16 +390,12 @@ namespace SelriVio
                     switch (activity)
                     {
                         case "set_disctype":
-                            byte z = (byte)Disctype_Type;
-                            byte[] disc_type = new byte[] { z };
+                            byte[] disc_type = new byte[] { (byte)Disctype_Type };
                             write(disc_type, "disktype");
                             activity = "";
                             break;
                         case "set_disctype_new":
-                            byte b_type = (byte)this.Disctype_Type;
-                            byte b_wait = (byte)this.Disctype_Wait;
-
-                            byte[] disctype = new byte[] { b_type, b_wait };
+                            byte[] disctype = new byte[] { (byte)this.Disctype_Type, (byte)this.Disctype_Wait };
                             write(disctype, "disktype new (lg, kurze wartezeit), noch fest eingestellt");
                             activity = "";
                             break;
@@ -529,10 +525,8 @@ namespace SelriVio
         }
         private void writeENQ()
         {
-            byte[] writebuffer;
             byte[] enqBuffer = new byte[] { b_enq };
-            writebuffer = enqBuffer;
-            write(writebuffer, "enq");
+            write(enqBuffer, "enq");
         }
         public void WriteACK()
         {
@@ -540,50 +534,38 @@ namespace SelriVio
         }
         private void writeACK()
         {
-            byte[] writebuffer;
             byte[] ackBuffer = new byte[] { b_ack };
-            writebuffer = ackBuffer;
-            write(writebuffer, "ack");
+            write(ackBuffer, "ack");
         }
 
         private void writeDC1()
         {
-            byte[] writebuffer;
             byte[] buf = new byte[] { b_dc1 };
-            writebuffer = buf;
-            write(writebuffer, "dc1");
+            write(buf, "dc1");
         }
         public void WriteScheibenkennung()
         {
             ushort value = this.dc1_disctype_old;
-            byte[] m_bytes = BitConverter.GetBytes(value);
-            var bos = new System.Collections.BitArray(m_bytes);
             int byte1=(value >> 8);
             int byte2 = (value & 0xff);
 
-            byte[] writebuffer;
             byte[] buf = new byte[] { b_dc1, (byte)byte1, (byte)byte2 };
-            writebuffer = buf;
             // Set before writing, so the ACK for this DC1 command sends the single disctype byte.
             activity = "set_disctype";
-            write(writebuffer, "dc1 und disctype new");
+            write(buf, "dc1 und disctype new");
         }
         public void GetVars(int source)
         {
             ushort value = this.dc1_getvars;
-            byte[] a = BitConverter.GetBytes(value);
-            var bos = new System.Collections.BitArray(a);
             int byte1 = (value >> 8);
             int byte2 = (value & 0xff);
 
-            byte[] writebuffer;
             byte[] buf = new byte[] { b_dc1, (byte)byte1, (byte)byte2 };
-            writebuffer = buf;
 
             //setze activity und activity_param
             activity = "get_vars";
             activity_param = source;
-            write(writebuffer, "dc1 und vars lesen");
+            write(buf, "dc1 und vars lesen");
         }
         public void DoReset()
         {
@@ -593,7 +575,6 @@ namespace SelriVio
             // The bytes are taken high byte first from the little-endian GetBytes result. This
             // gives the same order as the shift form used in GetVars.
             byte[] _rst = BitConverter.GetBytes(rst);
-            byte[] writebuffer;
             byte[] buf = new byte[] 
                 { 
                     b_dc1, 
@@ -601,16 +582,14 @@ namespace SelriVio
                     (byte)_rst.GetValue(0)
                 };
 
-            writebuffer = buf;
             activity = "reset";
 
-            write(writebuffer, "reset");
+            write(buf, "reset");
         }
         public void DoFlashDownload_Init()
         {
             ushort rst = this.dc1_init;
             byte[] _rst = BitConverter.GetBytes(rst);
-            byte[] writebuffer;
             byte[] buf = new byte[] 
                 { 
                     b_dc1, 
@@ -618,10 +597,9 @@ namespace SelriVio
                     (byte)_rst.GetValue(0) 
                 };
 
-            writebuffer = buf;
 
             activity = "flash_download_init";
-            write(writebuffer, "flash_download_init");
+            write(buf, "flash_download_init");
         }
 
         
@@ -673,7 +651,6 @@ namespace SelriVio
             // Start and end address are each sent as 4 bytes, high byte first. Only one ACK is
             // awaited for the pair.
             byte[] start_address = BitConverter.GetBytes(sa);
-            byte[] writebuffer;
             byte[] buf = new byte[] 
                 { 
                     (byte)start_address.GetValue(3),
@@ -683,8 +660,7 @@ namespace SelriVio
                 };
 
 
-            writebuffer = buf;
-            write(writebuffer, "startaddress: " + (motfile.StartAddress).ToString());
+            write(buf, "startaddress: " + (motfile.StartAddress).ToString());
 
 
             uint ea = motfile.EndAddress;
@@ -778,7 +754,6 @@ namespace SelriVio
         private void write(byte[] bytes, string info)
         {
 
-            var bos = new System.Collections.BitArray(bytes);
             Console.WriteLine("---: " + info);
             if (info == "")
                 Console.Write("keine info");

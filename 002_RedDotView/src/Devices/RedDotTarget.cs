@@ -393,17 +393,12 @@ namespace RedDotView.Devices
                     switch (activity)
                     {
                         case "set_disctype":
-                            byte Disctype_Type1 = (byte)(Disctype_Type);
-                            byte[] DisctypeMessage = { Disctype_Type1 };
+                            byte[] DisctypeMessage = { (byte)Disctype_Type };
                             write(DisctypeMessage, "disktype");
                             activity = "";
                             break;
                         case "set_disctype_new":
-                            byte Disctype_Type2 = (byte)(Disctype_Type);
-
-                            byte Disctype_Wait2 = (byte)(Disctype_Wait);
-
-                            byte[] data = { Disctype_Type2, Disctype_Wait2 };
+                            byte[] data = { (byte)Disctype_Type, (byte)Disctype_Wait };
                             write(data, "disktype new (lg, kurze wartezeit), noch fest eingestellt");
                             activity = "";
                             break;
