@@ -5,8 +5,8 @@ cd "$(dirname "$0")"
 
 # the library (net48 and net10.0), the stand-ins and the program; the library's example and the
 # device stand-in
-dotnet build 002_RedDotView/src/RedDotView.csproj -c Release
-dotnet build 001_SelriVio/example/Example.csproj -c Release
+dotnet build RedDotView/src/RedDotView.csproj -c Release
+dotnet build SelriVio/example/Example.csproj -c Release
 dotnet build stubs/RedDotDevice/RedDotDevice.csproj -c Release
 
 # the library's tests on net10.0, with the device stand-in behind a pseudo-terminal that lists
@@ -15,7 +15,7 @@ dotnet build tests/SelriVio.Tests/SelriVio.Tests.csproj -c Release
 stubs/RedDotDevice/with-device.sh dotnet test tests/SelriVio.Tests/SelriVio.Tests.csproj -c Release --no-build
 
 # the library's example against the device stand-in, which is given two shots
-example_output=$(001_SelriVio/example/run-with-device.sh)
+example_output=$(SelriVio/example/run-with-device.sh)
 echo "$example_output"
 echo "$example_output" | grep -q "^version: 100.25$"
 [ "$(echo "$example_output" | grep -c "^shot: ")" -eq 2 ]
