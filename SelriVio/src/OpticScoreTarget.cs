@@ -442,18 +442,18 @@ namespace SelriVio
                             // is the high byte. 0x0001 is sent as 0x00 0x01.
                             byte[] bytes = BitConverter.GetBytes(type);
                             byte[] vtype = new byte[2];
-                            vtype[0] = (byte)bytes.GetValue(01); // msb
-                            vtype[1] = (byte)bytes.GetValue(00);
+                            vtype[0] = bytes[1]; // msb
+                            vtype[1] = bytes[0];
                             this.write(vtype, "type");
 
                             // The 4-byte code is sent high byte first, following the reset type.
                             UInt32 seccode = 0xD6B1ECE9;
                             byte[] bytes1 = BitConverter.GetBytes(seccode);
                             byte[] vseccode = new byte[4];
-                            vseccode[0] = (byte)bytes1.GetValue(03);
-                            vseccode[1] = (byte)bytes1.GetValue(02);
-                            vseccode[2] = (byte)bytes1.GetValue(01);
-                            vseccode[3] = (byte)bytes1.GetValue(00);
+                            vseccode[0] = bytes1[3];
+                            vseccode[1] = bytes1[2];
+                            vseccode[2] = bytes1[1];
+                            vseccode[3] = bytes1[0];
                             this.write(vseccode, "seccode");
 
                             this.activity = "reset_done";
@@ -651,8 +651,8 @@ namespace SelriVio
             // Sende (DC1)
             byte[] mvalues = new byte[3];
             mvalues[0] = this.b_dc1;
-            mvalues[1] = (byte)bytes.GetValue(01); // msb
-            mvalues[2] = (byte)bytes.GetValue(00);
+            mvalues[1] = bytes[1]; // msb
+            mvalues[2] = bytes[0];
 
             // Set before the write so the ACK is handled as the reset step.
             this.activity = "reset";
@@ -670,8 +670,8 @@ namespace SelriVio
             // Sende (DC1)
             byte[] mvalues = new byte[3];
             mvalues[0] = this.b_dc1;
-            mvalues[1] = (byte)bytes.GetValue(01); // msb
-            mvalues[2] = (byte)bytes.GetValue(00);
+            mvalues[1] = bytes[1]; // msb
+            mvalues[2] = bytes[0];
 
             this.activity = "flash_download_init";
             this.write(mvalues, "flash_download_init");
@@ -696,20 +696,20 @@ namespace SelriVio
 
             byte[] vaddr = new byte[4];
             // Addresses go out big-endian. For example, 0x00001000 is sent as 00 00 10 00.
-            vaddr[0] = (byte)bytes.GetValue(3);
-            vaddr[1] = (byte)bytes.GetValue(2);
-            vaddr[2] = (byte)bytes.GetValue(1);
-            vaddr[3] = (byte)bytes.GetValue(0);
+            vaddr[0] = bytes[3];
+            vaddr[1] = bytes[2];
+            vaddr[2] = bytes[1];
+            vaddr[3] = bytes[0];
             this.write(vaddr, "startaddress: " + mot.StartAddress);
 
             // end address
             value = mot.EndAddress;
             bytes = BitConverter.GetBytes(value);
 
-            vaddr[0] = (byte)bytes.GetValue(3);
-            vaddr[1] = (byte)bytes.GetValue(2);
-            vaddr[2] = (byte)bytes.GetValue(1);
-            vaddr[3] = (byte)bytes.GetValue(0);
+            vaddr[0] = bytes[3];
+            vaddr[1] = bytes[2];
+            vaddr[2] = bytes[1];
+            vaddr[3] = bytes[0];
             this.write(vaddr, "endaddress: " + mot.EndAddress);
 
             Console.WriteLine ("wait for address-ack....");
@@ -769,10 +769,10 @@ namespace SelriVio
             bytes = BitConverter.GetBytes(uint.Parse(checksum2.ToString()));
             Console.WriteLine("checksumme sum: " + checksum2);
             byte[] vaddr2 = new byte[4];
-            vaddr2[0] = (byte)bytes.GetValue(3);
-            vaddr2[1] = (byte)bytes.GetValue(2);
-            vaddr2[2] = (byte)bytes.GetValue(1);
-            vaddr2[3] = (byte)bytes.GetValue(0);
+            vaddr2[0] = bytes[3];
+            vaddr2[1] = bytes[2];
+            vaddr2[2] = bytes[1];
+            vaddr2[3] = bytes[0];
             this.write(vaddr2, "checksumSUM");
         }
 

@@ -426,13 +426,13 @@ namespace SelriVio
                             // code that is also sent high byte first.
                             ushort va = 1;
                             byte[] resa = BitConverter.GetBytes(va);
-                            byte[] reset_type = new byte[] { (byte)resa.GetValue(1), (byte)resa.GetValue(0) };
+                            byte[] reset_type = new byte[] { resa[1], resa[0] };
                             write(reset_type, "type");
 
                             uint r_code = 0xd6c8bda9;
 
                             byte[] reset_sec = BitConverter.GetBytes(r_code);
-                            byte[] reset_code = new byte[] { (byte)reset_sec.GetValue(3), (byte)reset_sec.GetValue(2), (byte)reset_sec.GetValue(1), (byte)reset_sec.GetValue(0) };
+                            byte[] reset_code = new byte[] { reset_sec[3], reset_sec[2], reset_sec[1], reset_sec[0] };
                             write(reset_code, "seccode");
 
                             activity = "reset_done";
@@ -578,8 +578,8 @@ namespace SelriVio
             byte[] buf = new byte[] 
                 { 
                     b_dc1, 
-                    (byte)_rst.GetValue(1), 
-                    (byte)_rst.GetValue(0)
+                    _rst[1], 
+                    _rst[0]
                 };
 
             activity = "reset";
@@ -593,8 +593,8 @@ namespace SelriVio
             byte[] buf = new byte[] 
                 { 
                     b_dc1, 
-                    (byte)_rst.GetValue(1), 
-                    (byte)_rst.GetValue(0) 
+                    _rst[1], 
+                    _rst[0] 
                 };
 
 
@@ -653,10 +653,10 @@ namespace SelriVio
             byte[] start_address = BitConverter.GetBytes(sa);
             byte[] buf = new byte[] 
                 { 
-                    (byte)start_address.GetValue(3),
-                    (byte)start_address.GetValue(2),
-                    (byte)start_address.GetValue(1),
-                    (byte)start_address.GetValue(0)
+                    start_address[3],
+                    start_address[2],
+                    start_address[1],
+                    start_address[0]
                 };
 
 
@@ -667,10 +667,10 @@ namespace SelriVio
             byte[] end_address = BitConverter.GetBytes(ea);
             byte[] endbuf = new byte[] 
                 { 
-                    (byte)end_address.GetValue(3),
-                    (byte)end_address.GetValue(2),
-                    (byte)end_address.GetValue(1),
-                    (byte)end_address.GetValue(0)
+                    end_address[3],
+                    end_address[2],
+                    end_address[1],
+                    end_address[0]
                 };
             write(endbuf, "endaddress: " + (motfile.EndAddress).ToString());
 
@@ -735,10 +735,10 @@ namespace SelriVio
             byte[] chksmsum = BitConverter.GetBytes(UInt32.Parse(chcksmsum.ToString()));
             byte[] chksmsumbuf = new byte[] 
                 { 
-                    (byte)chksmsum.GetValue(3),
-                    (byte)chksmsum.GetValue(2),
-                    (byte)chksmsum.GetValue(1),
-                    (byte)chksmsum.GetValue(0)
+                    chksmsum[3],
+                    chksmsum[2],
+                    chksmsum[1],
+                    chksmsum[0]
                 };
 
             write(chksmsumbuf, "checksumSUM");
