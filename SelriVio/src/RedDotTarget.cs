@@ -425,8 +425,8 @@ namespace SelriVio
                             // Reset type 1 goes out high byte first, followed by a fixed 32-bit
                             // code that is also sent high byte first.
                             ushort va = 1;
-                            byte[] resa = BitConverter.GetBytes(va);
-                            byte[] reset_type = new byte[] { resa[1], resa[0] };
+                            byte[] type_bytes = BitConverter.GetBytes(va);
+                            byte[] reset_type = new byte[] { type_bytes[1], type_bytes[0] };
                             write(reset_type, "type");
 
                             uint r_code = 0xd6c8bda9;

@@ -427,8 +427,8 @@ namespace RedDotView.Devices
                             uint passwd = (uint)Key;
                             byte[] passwdbytes = BitConverter.GetBytes(passwd);
                             // The same swap sends the 32-bit value most significant byte first.
-                            byte[] BCD = { passwdbytes[3], passwdbytes[2], passwdbytes[1], passwdbytes[0] };
-                            write(BCD, "seccode");
+                            byte[] seccode = { passwdbytes[3], passwdbytes[2], passwdbytes[1], passwdbytes[0] };
+                            write(seccode, "seccode");
                             activity = "reset_done";
                             break;
 

@@ -69,9 +69,9 @@ namespace RedDotView.Shooting
         public System.Drawing.Image ArrowImage(int size)
         {
             System.Drawing.Bitmap arrow_bitmap = new System.Drawing.Bitmap(size, size);
-            System.Drawing.Graphics arrow_graphcis = System.Drawing.Graphics.FromImage(arrow_bitmap);
+            System.Drawing.Graphics arrow_graphics = System.Drawing.Graphics.FromImage(arrow_bitmap);
 
-            arrow_graphcis.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            arrow_graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
             System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black);
             pen.EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
@@ -85,39 +85,39 @@ namespace RedDotView.Shooting
             {
                 case "1":
                     //N
-                    arrow_graphcis.DrawLine(pen, size_middle, size, size_middle, 0);
+                    arrow_graphics.DrawLine(pen, size_middle, size, size_middle, 0);
                     break;
                 case "2":
                     //NO
-                    arrow_graphcis.DrawLine(pen, space, size_start, size, 0);
+                    arrow_graphics.DrawLine(pen, space, size_start, size, 0);
                     break;
                 case "3":
                     //O
-                    arrow_graphcis.DrawLine(pen, 0, size_middle, size, size_middle);
+                    arrow_graphics.DrawLine(pen, 0, size_middle, size, size_middle);
                     break;
                 case "4":
                     //SO
-                    arrow_graphcis.DrawLine(pen, space, space, size, size);
+                    arrow_graphics.DrawLine(pen, space, space, size, size);
                     break;
                 case "5":
                     //S
-                    arrow_graphcis.DrawLine(pen, size_middle, 0, size_middle, size);
+                    arrow_graphics.DrawLine(pen, size_middle, 0, size_middle, size);
                     break;
                 case "6":
                     //SW
-                    arrow_graphcis.DrawLine(pen, size, 0, space, size_start);
+                    arrow_graphics.DrawLine(pen, size, 0, space, size_start);
                     break;
                 case "7":
                     //W
-                    arrow_graphcis.DrawLine(pen, size, size_middle, 0, size_middle);
+                    arrow_graphics.DrawLine(pen, size, size_middle, 0, size_middle);
                     break;
                 case "8":
                     //NW
-                    arrow_graphcis.DrawLine(pen, size, size, space, space);
+                    arrow_graphics.DrawLine(pen, size, size, space, space);
                     break;
             }
             pen.Dispose();
-            arrow_graphcis.Dispose();
+            arrow_graphics.Dispose();
             return arrow_bitmap;
         }
 
