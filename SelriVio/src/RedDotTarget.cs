@@ -371,14 +371,14 @@ namespace SelriVio
                     }
                     Console.WriteLine("Schuss erkannt ...");
 
-                    List<byte> sl = bBuffer.GetRange(0, 59);
+                    List<byte> shot = bBuffer.GetRange(0, 59);
 
                     bBuffer.RemoveRange(0, 59);
                     // The hit is acknowledged before it is parsed, so a message that fails to
                     // parse is still consumed by the device.
                     writeACK();
 
-                    processShotdata(sl);
+                    processShotdata(shot);
 
                     timer_enq.Enabled = true;
                 }
