@@ -797,7 +797,6 @@ namespace SelriVio
         private void write(byte[] bytes, string info)
         {
             // Debug-Infos
-            BitArray myba = new BitArray(bytes);
             if (info == "")
                 Console.Write("keine info");
             if (info == "disktype")

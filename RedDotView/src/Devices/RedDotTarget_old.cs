@@ -538,8 +538,6 @@ namespace RedDotView.Devices
             // Sends DC1 followed by the word 0x0001 high byte first. The value byte follows on the
             // next ACK.
             ushort getvars = dc1_disctype_old;
-            byte[] getvarsBytes = BitConverter.GetBytes(getvars);
-            BitArray bits = new BitArray(getvarsBytes);
             int lowbyte = (getvars >> 8);
             int highbyte = (getvars & 0xff);
             byte[] data = { b_dc1, (byte)lowbyte, (byte)highbyte };
@@ -551,8 +549,6 @@ namespace RedDotView.Devices
         public void GetVars(int source)
         {
             ushort getvars = dc1_getvars;
-            byte[] getvarsBytes = BitConverter.GetBytes(getvars);
-            BitArray bits = new BitArray(getvarsBytes);
             int lowbyte = (getvars >> 8);
             int highbyte = (getvars & 0xff);
             byte[] data = { b_dc1, (byte)lowbyte, (byte)highbyte };
@@ -668,7 +664,6 @@ namespace RedDotView.Devices
 
         private void write(byte[] bytes, string info)
         {
-            BitArray bits = new BitArray(bytes);
             Console.WriteLine("---: " + info);
 
             if (info == "")
